@@ -467,7 +467,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 25;
+                    ManagerSave.Level = 26;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -479,7 +479,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 26;
+                    ManagerSave.Level = 27;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -491,7 +491,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 27;
+                    ManagerSave.Level = 28;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -503,7 +503,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 28;
+                    ManagerSave.Level = 29;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -515,7 +515,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 29;
+                    ManagerSave.Level = 30;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -527,7 +527,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 30;
+                    ManagerSave.Level = 31;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -539,7 +539,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 31;
+                    ManagerSave.Level = 32;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -551,7 +551,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 32;
+                    ManagerSave.Level = 33;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -563,7 +563,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 33;
+                    ManagerSave.Level = 34;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -575,7 +575,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 34;
+                    ManagerSave.Level = 35;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -587,7 +587,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 35;
+                    ManagerSave.Level = 36;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -599,7 +599,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 36;
+                    ManagerSave.Level = 37;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -611,7 +611,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 37;
+                    ManagerSave.Level = 38;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -623,7 +623,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 38;
+                    ManagerSave.Level = 39;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -635,7 +635,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 39;
+                    ManagerSave.Level = 40;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -647,7 +647,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 40;
+                    ManagerSave.Level = 41;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -659,7 +659,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 41;
+                    ManagerSave.Level = 42;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -671,7 +671,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 42;
+                    ManagerSave.Level = 43;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -683,7 +683,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 43;
+                    ManagerSave.Level = 44;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -695,7 +695,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 44;
+                    ManagerSave.Level = 45;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -707,7 +707,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 45;
+                    ManagerSave.Level = 46;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -719,7 +719,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 46;
+                    ManagerSave.Level = 47;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -731,7 +731,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 47;
+                    ManagerSave.Level = 48;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -743,7 +743,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 48;
+                    ManagerSave.Level = 49;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -755,7 +755,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 49;
+                    ManagerSave.Level = 50;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -767,7 +767,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 50;
+                    ManagerSave.Level = 51;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -779,7 +779,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 51;
+                    ManagerSave.Level = 52;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -791,7 +791,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 52;
+                    ManagerSave.Level = 53;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -803,7 +803,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 53;
+                    ManagerSave.Level = 54;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -815,7 +815,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 54;
+                    ManagerSave.Level = 55;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -827,7 +827,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 55;
+                    ManagerSave.Level = 56;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -839,7 +839,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 56;
+                    ManagerSave.Level = 57;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -851,7 +851,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 57;
+                    ManagerSave.Level = 58;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -863,7 +863,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 58;
+                    ManagerSave.Level = 59;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -875,7 +875,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 59;
+                    ManagerSave.Level = 60;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -887,7 +887,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 60;
+                    ManagerSave.Level = 61;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -899,7 +899,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 61;
+                    ManagerSave.Level = 62;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -911,7 +911,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 62;
+                    ManagerSave.Level = 63;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -923,7 +923,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 63;
+                    ManagerSave.Level = 64;
                     MyAdvertisement.ShowFullNormal();
                 }
 
@@ -935,7 +935,7 @@ public class ManagerObjectAll : MonoBehaviour {
                 if (txtRangeLevel.text == "250\\250") {
                     ManagerSound.manager.Sound_2();
                     ManagerSave.CountImageLevel = 0;
-                    ManagerSave.Level = 64;
+                    ManagerSave.Level = 65;
                     MyAdvertisement.ShowFullNormal();
                 }
 

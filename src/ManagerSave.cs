@@ -521,11 +521,12 @@ public class ManagerSave : MonoBehaviour
                 // on the table prefabs is what lets this block run.
                 if (LoadListObj != null && LoadListObj.tag == ("Obstacles"))
                 {
-                    // These three values are copied before any customer or dish is spawned, so the
+                    // These four values are copied before any customer or dish is spawned, so the
                     // table's own logic sees the same indices.
                     LoadListObj.GetComponent<ControllBanAn>().rd = ListRD[i];
                     LoadListObj.GetComponent<ControllBanAn>().rddoan = ListRDOAN[i];
                     LoadListObj.GetComponent<ControllBanAn>().IntIsCheck = ListIsCheck[i];
+                    LoadListObj.GetComponent<ControllBanAn>().PosTargetGmNow = ListKeyPosTarget[i];
                     //logic khách gmnow
                     if (Level >= 10)
                     {

@@ -564,6 +564,16 @@ public class Nuongthitdemo : MonoBehaviour
 	{
 		yield return new WaitForSeconds(2f);
 		iTween.PunchScale(ManagerObjectAll.manager.Tulanh, iTween.Hash("amount", new Vector3(0.3f, 0.3f, 0f), "time", 1f, "easetype", "linear"));
+		// The plated food is in the fridge: one more in TuDoAn and in that dish's MonAn count.
+		Sprite doan = obj.GetComponent<SpriteRenderer>().sprite;
+		ManagerSave.TuDoAn = ManagerSave.TuDoAn + 1;
+		if (doan == ManagerObjectAll.manager.sprNguyenLieu[1]) ManagerSave.MonAn1 = ManagerSave.MonAn1 + 1;
+		if (doan == ManagerObjectAll.manager.sprNguyenLieu[3]) ManagerSave.MonAn2 = ManagerSave.MonAn2 + 1;
+		if (doan == ManagerObjectAll.manager.sprNguyenLieu[5]) ManagerSave.MonAn3 = ManagerSave.MonAn3 + 1;
+		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[0]) ManagerSave.MonAn4 = ManagerSave.MonAn4 + 1;
+		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[1]) ManagerSave.MonAn5 = ManagerSave.MonAn5 + 1;
+		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[2]) ManagerSave.MonAn6 = ManagerSave.MonAn6 + 1;
+		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[3]) ManagerSave.MonAn7 = ManagerSave.MonAn7 + 1;
 		UnityEngine.Object.Destroy(obj);
 		ManagerSound.manager.Sound_5();
 		yield return new WaitForSeconds(2.5f);
