@@ -89,6 +89,7 @@ namespace UnityEngine {
                 return tr;
             }
         }
+        internal Transform tf { get { return tr; } }
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return activeFlag; } }
         public bool activeInHierarchy {

@@ -113,7 +113,7 @@ namespace UnityEngine {
         internal static GameObject CreateDetached(string name) { return new GameObject(name); }
 
         internal static void SetPrefab(GameObject root, bool value) {
-            foreach (GameObject g in root.transform.Subtree()) g.isPrefab = value;
+            foreach (GameObject g in root.tf.Subtree()) g.isPrefab = value;
         }
 
         internal static void ComponentAdded(Component c) {
@@ -126,7 +126,7 @@ namespace UnityEngine {
         }
 
         internal static void Instantiated(GameObject root) {
-            foreach (GameObject g in root.transform.Subtree())
+            foreach (GameObject g in root.tf.Subtree())
                 foreach (Component c in g.components)
                     if (c is Collider2D col) col.seq = ++colliderSeq;
             if (Loaded && !root.isPrefab && root.activeInHierarchy) WakeSubtree(root);
@@ -162,7 +162,7 @@ namespace UnityEngine {
         }
 
         static void WakeSubtree(GameObject root) {
-            foreach (GameObject g in root.transform.Subtree())
+            foreach (GameObject g in root.tf.Subtree())
                 if (g.activeInHierarchy && !g.destroyed) WakeObject(g);
         }
 
@@ -172,7 +172,7 @@ namespace UnityEngine {
                 if (mb.awoken && mb.enabled) Call(mb, "OnDisable");
                 mb.StopAllCoroutines();
             }
-            foreach (Transform child in g.transform.children.ToArray())
+            foreach (Transform child in g.tf.children.ToArray())
                 if (child.gameObject.activeFlag) SleepSubtree(child.gameObject);
         }
 
@@ -300,13 +300,13 @@ namespace UnityEngine {
             if (o == null) return;
             if (o is GameObject g) {
                 if (g.activeInHierarchy && Loaded && !g.isPrefab) SleepSubtree(g);
-                foreach (GameObject d in g.transform.Subtree().ToList()) {
+                foreach (GameObject d in g.tf.Subtree().ToList()) {
                     if (Loaded && !d.isPrefab) Send(d, "OnDestroy");
                     foreach (Component c in d.components) Forget(c);
                     d.destroyed = true;
                     objects.Remove(d);
                 }
-                g.transform.parentTransform?.children.Remove(g.transform);
+                g.tf.parentTransform?.children.Remove(g.tf);
             } else if (o is Component c) {
                 if (c is Transform) { DestroyNow(c.go); return; }
                 if (c is MonoBehaviour mb && mb.awoken && mb.enabled && c.go.activeInHierarchy) Call(mb, "OnDisable");
