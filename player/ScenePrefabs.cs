@@ -332,7 +332,7 @@ public static partial class Scene {
         var beginPhucVu1 = PfChild(seats, "BeginPosPhucVu1", -0.62f, 0.02f).transform;
         var posPhucVu1 = PfChild(seats, "PosPhucVu1", -0.45f, 0.04f).transform;
         // Drag target for serving: below-left of the root (DragMenuBanAn's serve quadrant).
-        PfChild(seats, "DropDish", -0.25f, -0.25f);
+        PfChild(seats, "DropDish", -0.45f, -0.42f);
 
         // [1] NenVang (held highlight), [2] Load (hold timer), [3] Decor with [3][0]
         var nenVang = PfChild(root, "NenVang", 0f, 0f, false);
