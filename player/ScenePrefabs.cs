@@ -361,6 +361,8 @@ public static partial class Scene {
         btnOke.AddComponent<Image>().sprite = new Sprite("btnOke");
         var oke = btnOke.AddComponent<Button>();
         var btnHelp = PfChild(ui, "btnHelp", 0f, 0f, false);
+        // Shown at (0.1, 0.1, 0), the scale hideHelp tweens btnHelp back to (ControllBanAn.cs:2181).
+        btnOke.transform.localScale = btnHelp.transform.localScale = new Vector3(0.1f, 0.1f, 0f);
         btnHelp.AddComponent<Image>().sprite = new Sprite("btnHelp");
         var help = btnHelp.AddComponent<Button>();
         // [5][2] order panel (scale 0) with DragMenuBanAn

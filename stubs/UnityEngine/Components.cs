@@ -67,6 +67,8 @@ namespace UnityEngine {
         public string stateName = "";
         public float stateLength = 1f;
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) {
+            // Unity: an Animator on an inactive object plays nothing and answers an empty state.
+            if (!isActiveAndEnabled) return new AnimatorStateInfo("", 0f);
             return new AnimatorStateInfo(stateName, (Time.time - gameObject.activatedAt) / Math.Max(stateLength, 1e-4f));
         }
         public void Play(string state) { stateName = state; gameObject.activatedAt = Time.time; }
