@@ -26,6 +26,9 @@ public static class Program {
         // Before any game type is touched: ManagerSave and HuongDanGame read PlayerPrefs in their
         // static initialisers.
         PlayerPrefs.FilePath = prefs;
+        // The game's log is written in blocks: some scripts print every frame.
+        var log = new System.IO.StreamWriter(Console.OpenStandardError()) { AutoFlush = false };
+        Console.SetError(log);
         UnityEngine.Random.InitState(seed);
         Scene.Build();
         UnityHost.LoadScene();
@@ -42,9 +45,11 @@ public static class Program {
             } catch (Exception e) {
                 Console.WriteLine("error: " + e.Message);
             }
+            log.Flush();
             Console.Out.Flush();
         }
         if (UnityHost.QuitRequested) Console.WriteLine("quit");
+        log.Flush();
         return 0;
     }
 
@@ -58,7 +63,7 @@ public static class Program {
             case "click": {
                 GameObject go = Need(rest);
                 Button button = go.GetComponent<Button>();
-                if (button == null || !go.activeInHierarchy || !button.enabled || !button.interactable)
+                if (button == null || !go.activeInHierarchy || !button.enabled || !button.interactable || !Visible(go))
                     return "error: " + rest + " is not an active button";
                 button.onClick.Invoke();
                 UnityHost.Step();
@@ -153,6 +158,7 @@ public static class Program {
     }
 
     static string Drag(GameObject ui, GameObject target) {
+        if (!ui.activeInHierarchy || !Visible(ui)) return "error: " + ui.name + " is not shown";
         mouse = ScreenPoint(ui);
         Press(true);
         UnityHost.Step();
@@ -168,6 +174,12 @@ public static class Program {
         Press(false);
         UnityHost.Step();
         return "dragged " + ui.name + " to " + target.name;
+    }
+
+    /// <summary>A UI object scaled to zero along the way has no area a user could press.</summary>
+    static bool Visible(GameObject go) {
+        Vector3 s = go.transform.lossyScale;
+        return s.x != 0f && s.y != 0f;
     }
 
     static void Handle(Action handler) {
