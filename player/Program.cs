@@ -70,7 +70,7 @@ public static class Program {
                 return "clicked " + rest;
             }
             case "tap": {
-                mouse = ScreenPoint(Need(rest));
+                mouse = OnScreen(Need(rest));
                 Press(true);
                 UnityHost.Step();
                 Press(false);
@@ -79,13 +79,13 @@ public static class Program {
             }
             case "hold": {
                 string[] p = rest.Split(' ');
-                mouse = ScreenPoint(Need(p[0]));
+                mouse = OnScreen(Need(p[0]));
                 Press(true);
                 UnityHost.Run(p.Length > 1 ? Seconds(p[1]) : Time.FrameLength);
                 return "holding " + p[0];
             }
             case "move": {
-                Vector2 to = ScreenPoint(Need(rest));
+                Vector2 to = OnScreen(Need(rest));
                 Glide(to, null);
                 return "moved to " + rest;
             }
@@ -120,6 +120,14 @@ public static class Program {
     }
 
     static float Seconds(string text) { return float.Parse(text, CultureInfo.InvariantCulture); }
+
+    /// <summary>Screen pixels of a world object the mouse can reach: the pointer stays on the screen.</summary>
+    static Vector2 OnScreen(GameObject go) {
+        Vector2 p = ScreenPoint(go);
+        if (p.x < 0 || p.y < 0 || p.x > UnityHost.ScreenWidth || p.y > UnityHost.ScreenHeight)
+            throw new ArgumentException(go.name + " is off screen");
+        return p;
+    }
 
     static GameObject Need(string name) {
         GameObject go = UnityHost.Find(name);
@@ -164,7 +172,7 @@ public static class Program {
         UnityHost.Step();
         var data = new PointerEventData { position = mouse, pressPosition = mouse };
         foreach (IBeginDragHandler h in ui.GetComponents<IBeginDragHandler>()) Handle(() => h.OnBeginDrag(data));
-        Glide(ScreenPoint(target), () => {
+        Glide(OnScreen(target), () => {
             data.position = mouse;
             if (ui != null && ui.activeInHierarchy)
                 foreach (IDragHandler h in ui.GetComponents<IDragHandler>()) Handle(() => h.OnDrag(data));

@@ -103,9 +103,10 @@ public class MenuTests {
             "show PosTable7", "show PosTable12",
             "hold PosTable7", "move PosTable12", "release", "show Main Camera", "wait 0.5",
             // Dragging on and on runs into the size-2 box (y >= -2).
-            "hold PosTable12", "move PosTable2", "move PosTable12", "move PosTable2", "release", "show Main Camera",
-            "wait 0.5", "tap PosTable7", "tap PosTable7", "show Main Camera",
-            "wait 0.5", "tap PosTable7", "tap PosTable7", "show Main Camera");
+            "hold PosTable12", "move PosTable2", "release", "wait 0.5",
+            "hold PosTable17", "move PosTable7", "release", "show Main Camera",
+            "wait 0.5", "tap PosTable17", "tap PosTable17", "show Main Camera",
+            "wait 0.5", "tap PosTable17", "tap PosTable17", "show Main Camera");
         string[] cam = Shows(run, "Main Camera");
         // The map point under the pointer stays under it: the camera moves by the pointer's move, reversed.
         float[] from = Pos(run.Line("PosTable7")), to = Pos(run.Line("PosTable12"));
@@ -124,14 +125,16 @@ public class MenuTests {
         var run = new PlayerRun(NoTutorial).Run("click btnPlay", "wait 0.5",
             "click btnShop", "wait 1.5", "click btnPiceChef1", "wait 2",
             "tap bep1(Clone)/Click", "wait 0.5", "show MenuThitNuong", "show Main Camera",
-            "hold PosTable7", "move PosTable12", "release", "show Main Camera",
-            "wait 0.5", "tap NhaNguyenLieu", "wait 0.5", "show PanelNguyenLieu",
-            "tap PosTable7", "tap PosTable7", "show Main Camera");
+            "hold PosTable16", "move PosTable12", "release", "show Main Camera",
+            // Closes the menu and zooms out, so that the ingredient house is on screen.
+            "tap bep1(Clone)/Click", "wait 0.5", "tap PosTable12", "tap PosTable12", "wait 0.5",
+            "tap NhaNguyenLieu", "wait 0.5", "show PanelNguyenLieu",
+            "tap PosTable12", "tap PosTable12", "show Main Camera");
         string[] cam = Shows(run, "Main Camera");
         Assert.Contains("active=True", run.Line("MenuThitNuong"));
         Assert.Equal(Pos(cam[0]), Pos(cam[1]));
         Assert.Contains("active=True", run.Line("PanelNguyenLieu"));
-        Assert.Contains("size=2", cam[2]);
+        Assert.Contains("size=4", cam[2]);
         run.NoExceptions();
     }
 

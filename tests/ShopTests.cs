@@ -15,7 +15,7 @@ public class ShopTests {
 
     // A double tap on an empty floor slot zooms out to size 4, which brings the ingredient house
     // on screen; then the house is tapped.
-    static readonly string[] OpenStore = { "tap PosTable12", "tap PosTable12", "tap NhaNguyenLieu" };
+    static readonly string[] OpenStore = { "tap PosTable12", "tap PosTable12", "wait 0.3", "tap NhaNguyenLieu" };
 
     static Dictionary<string, object> Prefs(int coin, int level, params (string slot, string item)[] saved) {
         var p = new Dictionary<string, object> { ["SaveHD"] = 1, ["Coin"] = coin, ["Level"] = level };
@@ -122,7 +122,7 @@ public class ShopTests {
             "click btnNguyenLieu1", "click btnNguyenLieu1", "click btnNguyenLieu1", "click btnNguyenLieu1",
             "stock", "show txt_Nl1", "sounds",
             "click btnExitNguyenLieu", "show txt_Nl1", "show PanelNguyenLieu",
-            OpenStore, "click btnNguyenLieu1", "stock", "show txt_Nl1"));
+            "tap NhaNguyenLieu", "click btnNguyenLieu1", "stock", "show txt_Nl1"));
         string[] lines = run.Lines;
         Assert.Contains("active=True", lines.First(l => l.StartsWith("PanelNguyenLieu")));
         Assert.Contains("Coin=979 ", lines.First(l => l.StartsWith("Coin=")));
