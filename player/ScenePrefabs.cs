@@ -137,6 +137,18 @@ public static partial class Scene {
         return b;
     }
 
+    /// <summary>ColliderChil: its own box (layer 2, so taps still reach the item) tints the item red
+    /// over a wall or another item.</summary>
+    static void PfColliderChil(GameObject parent, GameObject root, GameObject nenVang, GameObject chuaScript) {
+        var chil = PfChild(parent, "ColliderChil", 0f, 0f);
+        chil.layer = 2;
+        PfBox(chil, 0.7f, 0.5f);
+        var cc = chil.AddComponent<ColliderChil>();
+        cc.objecParent = root;
+        cc.NenVang = nenVang;
+        cc.ChuaScript = chuaScript;
+    }
+
     static Rigidbody2D PfBody(GameObject go, bool kinematic) {
         var rb = go.AddComponent<Rigidbody2D>();
         rb.isKinematic = kinematic;
@@ -238,6 +250,7 @@ public static partial class Scene {
         nenVang.AddComponent<SpriteRenderer>().sprite = new Sprite("nenvang");
         cbb.objeParent = root;
         cbb.NenVang = nenVang;
+        PfColliderChil(click, root, nenVang, null);
         cbb.checkdragbanbep = false;
         cbb.CheckMoveHome = false;
 
@@ -414,6 +427,8 @@ public static partial class Scene {
         cba.LoopMoving = new Transform[0];
         cba.LoopMoving1 = new Transform[0];
         cba.checkcoutmove = false;
+        // [6] ColliderChil (its table branch reads MovingBanAn on child 4)
+        PfColliderChil(root, root, nenVang, col);
         return PfFinish(root);
     }
 }
