@@ -109,12 +109,12 @@ public class MenuTests {
             "wait 0.5", "tap PosTable17", "tap PosTable17", "show Main Camera");
         string[] cam = Shows(run, "Main Camera");
         // The map point under the pointer stays under it: the camera moves by the pointer's move, reversed.
-        float[] from = Pos(run.Line("PosTable7")), to = Pos(run.Line("PosTable12"));
-        Near(new[] { 6f - (to[0] - from[0]), 0.55f - (to[1] - from[1]) }, Pos(cam[0]));
-        Assert.Equal(-2f, Pos(cam[1])[1]);
+        float[] from = PlayerRun.Pos(run.Line("PosTable7")), to = PlayerRun.Pos(run.Line("PosTable12"));
+        Near(new[] { 6f - (to[0] - from[0]), 0.55f - (to[1] - from[1]) }, PlayerRun.Pos(cam[0]));
+        Assert.Equal(-2f, PlayerRun.Pos(cam[1])[1]);
         // Double tap: size 4, and the camera is held inside the size-4 box (x <= 7.5, y >= -0.5).
         Assert.Contains("size=4", cam[2]);
-        float[] c2 = Pos(cam[2]);
+        float[] c2 = PlayerRun.Pos(cam[2]);
         Assert.True(c2[0] <= 7.5f + 1e-3 && c2[1] >= -0.5f - 1e-3, cam[2]);
         Assert.Contains("size=2", cam[3]);
         run.NoExceptions();
@@ -132,7 +132,7 @@ public class MenuTests {
             "tap PosTable12", "tap PosTable12", "show Main Camera");
         string[] cam = Shows(run, "Main Camera");
         Assert.Contains("active=True", run.Line("MenuThitNuong"));
-        Assert.Equal(Pos(cam[0]), Pos(cam[1]));
+        Assert.Equal(PlayerRun.Pos(cam[0]), PlayerRun.Pos(cam[1]));
         Assert.Contains("active=True", run.Line("PanelNguyenLieu"));
         Assert.Contains("size=4", cam[2]);
         run.NoExceptions();
@@ -149,25 +149,25 @@ public class MenuTests {
             "wait 1.4", "show khach 4-cogai",
             "wait 1.1", "show khach 4-cogai", "show Lexus",
             "wait 5", "show Lexus");
-        Func<string, float[]> p = name => Pos(run.Line(name + " "));
+        Func<string, float[]> p = name => PlayerRun.Pos(run.Line(name + " "));
         // t = 4.02 s at 0.5 u/s: 2.01 u along each route.
-        Near(Along(p("posleft3"), p("posleft0"), 2.01f), Pos(Shows(run, "khach 10-bagia")[0]));
-        Near(Along(p("posup2"), p("posup3"), 2.01f - Dist(p("posup1"), p("posup2"))), Pos(Shows(run, "khach 8-thanhnien")[0]));
-        Near(Along(p("posright0"), p("posright1"), 2.01f), Pos(Shows(run, "khach 1-thanhnienaodo")[0]));
+        Near(Along(p("posleft3"), p("posleft0"), 2.01f), PlayerRun.Pos(Shows(run, "khach 10-bagia")[0]));
+        Near(Along(p("posup2"), p("posup3"), 2.01f - Dist(p("posup1"), p("posup2"))), PlayerRun.Pos(Shows(run, "khach 8-thanhnien")[0]));
+        Near(Along(p("posright0"), p("posright1"), 2.01f), PlayerRun.Pos(Shows(run, "khach 1-thanhnienaodo")[0]));
         // The Audi runs at 2 u/s to its finish, then starts again from its beginning.
         string[] audi = Shows(run, "Audi ");
-        Near(Along(p("AudiBegin"), p("AudiFinish"), 8.04f), Pos(audi[0]));
-        Assert.True(Dist(p("AudiBegin"), Pos(audi[1])) < 0.5f, audi[1]);
+        Near(Along(p("AudiBegin"), p("AudiFinish"), 8.04f), PlayerRun.Pos(audi[0]));
+        Assert.True(Dist(p("AudiBegin"), PlayerRun.Pos(audi[1])) < 0.5f, audi[1]);
         // "khach 4-cogai" reaches posright[2] at about 6.5 s and stands there 2 s, then walks back.
         string[] girl = Shows(run, "khach 4-cogai");
-        Near(p("posright2"), Pos(girl[0]));
-        Near(p("posright2"), Pos(girl[1]));
-        Assert.True(Dist(p("posright2"), Pos(girl[2])) > 0.3f, girl[2]);
+        Near(p("posright2"), PlayerRun.Pos(girl[0]));
+        Near(p("posright2"), PlayerRun.Pos(girl[1]));
+        Assert.True(Dist(p("posright2"), PlayerRun.Pos(girl[2])) > 0.3f, girl[2]);
         // The Lexus parks at posend (3.75 s), 5 s later restarts from posbeginend and drives again.
         string[] lexus = Shows(run, "Lexus ");
-        Near(p("LexusEnd"), Pos(lexus[0]));
-        Near(p("LexusBeginEnd"), Pos(lexus[1]));
-        float d = Dist(p("LexusBeginEnd"), Pos(lexus[2]));
+        Near(p("LexusEnd"), PlayerRun.Pos(lexus[0]));
+        Near(p("LexusBeginEnd"), PlayerRun.Pos(lexus[1]));
+        float d = Dist(p("LexusBeginEnd"), PlayerRun.Pos(lexus[2]));
         Assert.True(d > 0.5f && d < Dist(p("LexusBeginEnd"), p("LexusEnd")) - 0.5f, lexus[2]);
         run.NoExceptions();
     }
@@ -175,14 +175,7 @@ public class MenuTests {
     /// <summary>Every `show` answer for the object, in order.</summary>
     static string[] Shows(PlayerRun run, string name) {
         string start = name.EndsWith(" ") ? name + "active=" : name + " active=";
-        return run.Lines.Where(l => l.StartsWith(start)).ToArray();
-    }
-
-    /// <summary>x, y of a `show` answer's pos=(x, y, z).</summary>
-    static float[] Pos(string show) {
-        int i = show.IndexOf("pos=(") + 5;
-        string[] xyz = show.Substring(i, show.IndexOf(')', i) - i).Split(',');
-        return new[] { float.Parse(xyz[0], CultureInfo.InvariantCulture), float.Parse(xyz[1], CultureInfo.InvariantCulture) };
+        return run.All(start);
     }
 
     static float Dist(float[] a, float[] b) { return (float)Math.Sqrt((a[0] - b[0]) * (a[0] - b[0]) + (a[1] - b[1]) * (a[1] - b[1])); }

@@ -16,9 +16,6 @@ public class MoveTests {
         return new PlayerRun(prefs).Run(Buy.Concat(commands).ToArray());
     }
 
-    /// <summary>Answer lines starting with the text, in the order the player gave them.</summary>
-    static string[] All(PlayerRun run, string start) { return run.Lines.Where(l => l.StartsWith(start)).ToArray(); }
-
     /// <summary>The first "(x, y, z)" of a line: a slot's position, or an object's pos=.</summary>
     static string Pos(string line) { return Regex.Match(line, @"\([-0-9., ]+\)").Value; }
     static string XY(string line) { return Regex.Match(line, @"\([-0-9.]+, [-0-9.]+").Value; }
@@ -33,11 +30,11 @@ public class MoveTests {
             "hold bep1(Clone)/Click 0.1", "move PosTable16", "show bep1(Clone)", "release", "wait 1", "slots",
             "show bep1(Clone)", "show bep1(Clone)/Click/NenVang");
 
-        Assert.Contains("active=True", All(run, "NenVang ")[0]);
-        string slot12 = All(run, "slot 12 ")[0];
+        Assert.Contains("active=True", run.All("NenVang ")[0]);
+        string slot12 = run.All("slot 12 ")[0];
         Assert.EndsWith(" bep1(Clone)", slot12);
-        Assert.EndsWith(" -", All(run, "slot 17 ")[0]);
-        string[] bep = All(run, "bep1(Clone) ");
+        Assert.EndsWith(" -", run.All("slot 17 ")[0]);
+        string[] bep = run.All("bep1(Clone) ");
         Assert.Contains("pos=" + Pos(slot12), bep[0]);
         Assert.Contains("color=RGBA(1.000, 0.000, 0.000", bep[1]);
         Assert.EndsWith(" bep1(Clone)", run.Line("slot 12 "));
@@ -65,9 +62,9 @@ public class MoveTests {
             "hold bantrangkhan(Clone)/Collider 1.3", "move PosTable17", "release", "wait 1",
             "show bantrangkhan(Clone)");
 
-        Assert.Contains("active=True", All(run, "NenVang ")[0]);
-        Assert.Equal(Pos(run.Line("PosMoveTable12 ")), Pos(All(run, "khach 1-thanhnienaodo(Clone) ")[0]));
-        Assert.Contains("children=[khach 1-thanhnienaodo(Clone)]", All(run, "PosHuman3 ")[0]);
+        Assert.Contains("active=True", run.All("NenVang ")[0]);
+        Assert.Equal(Pos(run.Line("PosMoveTable12 ")), Pos(run.All("khach 1-thanhnienaodo(Clone) ")[0]));
+        Assert.Contains("children=[khach 1-thanhnienaodo(Clone)]", run.All("PosHuman3 ")[0]);
 
         string slot7 = run.Line("slot 7 ");
         Assert.EndsWith(" bantrangkhan(Clone)", slot7);

@@ -48,6 +48,15 @@ public sealed class PlayerRun {
         return Lines.LastOrDefault(l => l.StartsWith(start)) ?? throw new Xunit.Sdk.XunitException("no line starting " + start + " in:\n" + Output + "\n" + Errors);
     }
 
+    /// <summary>Answer lines starting with the text, in the order the player gave them.</summary>
+    public string[] All(string start) { return Lines.Where(l => l.StartsWith(start)).ToArray(); }
+
+    /// <summary>x, y, z of a `show` answer's pos=(x, y, z).</summary>
+    public static float[] Pos(string showLine) {
+        string inside = showLine.Split(new[] { "pos=(" }, StringSplitOptions.None)[1].Split(')')[0];
+        return inside.Split(',').Select(v => float.Parse(v.Trim(), System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+    }
+
     /// <summary>A value from the last `stock` answer, e.g. Stock("Coin").</summary>
     public int Stock(string key) {
         string line = Line("Coin=");

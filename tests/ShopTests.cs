@@ -27,11 +27,6 @@ public class ShopTests {
         return parts.SelectMany(p => p is string s ? new[] { s } : (string[])p).ToArray();
     }
 
-    static float[] Pos(string showLine) {
-        string inside = showLine.Split(new[] { "pos=(" }, StringSplitOptions.None)[1].Split(')')[0];
-        return inside.Split(',').Select(v => float.Parse(v.Trim(), CultureInfo.InvariantCulture)).ToArray();
-    }
-
     static string[] ShowCustomers() { return Customers.Select(c => "show " + c + "(Clone)").ToArray(); }
 
     static int CustomerLines(IEnumerable<string> lines) { return lines.Count(l => l.StartsWith("khach ")); }
@@ -194,8 +189,8 @@ public class ShopTests {
         Assert.EndsWith("bep1(Clone)", run.Line("slot 17"));
         Assert.DoesNotContain(File.ReadAllLines(run.PrefsFile), l => l.Contains("\tKey16"));
         // The popup flies from the table towards the coin counter (up, right, and to the camera's z).
-        float[] start = Pos(lines.First(l => l.StartsWith("Coin(Clone)")));
-        float[] later = Pos(lines.Last(l => l.StartsWith("Coin(Clone)")));
+        float[] start = PlayerRun.Pos(lines.First(l => l.StartsWith("Coin(Clone)")));
+        float[] later = PlayerRun.Pos(lines.Last(l => l.StartsWith("Coin(Clone)")));
         Assert.True(later[0] > start[0] && later[1] > start[1] && later[2] < -5, string.Join(" ", later));
         Assert.Equal("error: no object Coin(Clone)", lines.Last(l => l.Length > 0));
         run.NoExceptions();
