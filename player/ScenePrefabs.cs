@@ -149,6 +149,19 @@ public static partial class Scene {
         cc.ChuaScript = chuaScript;
     }
 
+    /// <summary>A table's order or help panel (scale 0): [0] the dish image, [1] [2] backgrounds, [3] the count.</summary>
+    static GameObject PfPanel(GameObject ui, string name, string sprite, string imgName, string count, out GameObject img) {
+        var panel = PfChild(ui, name, 0f, 0.15f);
+        panel.transform.localScale = Vector3.zero;
+        panel.AddComponent<Image>().sprite = new Sprite(sprite);
+        img = PfChild(panel, imgName, 0f, 0f);
+        img.AddComponent<Image>().sprite = PfSprDoan[0];
+        PfChild(panel, "bg1", 0f, 0f);
+        PfChild(panel, "bg2", 0f, 0f);
+        PfChild(panel, "txtSoLuong", 0.1f, 0f).AddComponent<Text>().text = count;
+        return panel;
+    }
+
     static Rigidbody2D PfBody(GameObject go, bool kinematic) {
         var rb = go.AddComponent<Rigidbody2D>();
         rb.isKinematic = kinematic;
@@ -379,23 +392,10 @@ public static partial class Scene {
         btnHelp.AddComponent<Image>().sprite = new Sprite("btnHelp");
         var help = btnHelp.AddComponent<Button>();
         // [5][2] order panel (scale 0) with DragMenuBanAn
-        var showOke = PfChild(ui, "btnShowoke", 0f, 0.15f);
-        showOke.transform.localScale = Vector3.zero;
-        showOke.AddComponent<Image>().sprite = new Sprite("panel_order");
-        var imgmon1 = PfChild(showOke, "imgmon1", 0f, 0f);
-        imgmon1.AddComponent<Image>().sprite = PfSprDoan[0];
-        PfChild(showOke, "bg1", 0f, 0f);
-        PfChild(showOke, "bg2", 0f, 0f);
-        PfChild(showOke, "txtSoLuong", 0.1f, 0f).AddComponent<Text>().text = "01";
+        GameObject imgmon1, imgmon1help;
+        var showOke = PfPanel(ui, "btnShowoke", "panel_order", "imgmon1", "01", out imgmon1);
         // [5][3] help panel (scale 0)
-        var showHelp = PfChild(ui, "btnshowHelp", 0f, 0.15f);
-        showHelp.transform.localScale = Vector3.zero;
-        showHelp.AddComponent<Image>().sprite = new Sprite("panel_help");
-        var imgmon1help = PfChild(showHelp, "imgmon1help", 0f, 0f);
-        imgmon1help.AddComponent<Image>().sprite = PfSprDoan[0];
-        PfChild(showHelp, "bg1", 0f, 0f);
-        PfChild(showHelp, "bg2", 0f, 0f);
-        PfChild(showHelp, "txtSoLuong", 0.1f, 0f).AddComponent<Text>().text = "01?";
+        var showHelp = PfPanel(ui, "btnshowHelp", "panel_help", "imgmon1help", "01?", out imgmon1help);
         // [5][4] coin button (scale 0)
         var showCoin = PfChild(ui, "btnShowcoin", 0f, 0f);
         showCoin.transform.localScale = Vector3.zero;
