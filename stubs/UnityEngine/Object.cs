@@ -253,7 +253,6 @@ namespace UnityEngine {
                 Vector3 ps = p == null ? Vector3.one : p.lossyScale;
                 scale = new Vector3(Div(worldScale.x, ps.x, scale.x), Div(worldScale.y, ps.y, scale.y), Div(worldScale.z, ps.z, scale.z));
             }
-            if (gameObject.isPrefab != (p != null && p.gameObject.isPrefab) && p != null) UnityHost.SetPrefab(gameObject, p.gameObject.isPrefab);
             UnityHost.ActiveChanged(gameObject, before);
         }
         static float Div(float a, float b, float fallback) { return Math.Abs(b) < 1e-9f ? fallback : a / b; }
@@ -331,7 +330,6 @@ namespace UnityEngine {
             if (from is Behaviour b) ((Behaviour)to).enabled = b.enabled;
             foreach (FieldInfo f in Fields(from.GetType())) {
                 object value = f.GetValue(from);
-                if (f.FieldType.IsSubclassOf(typeof(Events.UnityEventBase)) || f.FieldType == typeof(Events.UnityEventBase)) continue;
                 f.SetValue(to, Remap(value, map));
             }
         }
