@@ -270,9 +270,9 @@ public class ControllButton : MonoBehaviour
             }
             txt_Nl2.text = "+" + number_Nl2;
         });
-        // Button 3 is capped by lstbep45 and adds to NguyenLieu6. Button 4 is capped by lstbep3
-        // and adds to NguyenLieu3. So the button number does not match the station list or the
-        // saved ingredient field.
+        // Button 3 is capped by lstbep45 and adds one each to NguyenLieu4, 5, 6 and 7 (the
+        // bep4/bep5 ingredients). Button 4 is capped by lstbep3 and adds to NguyenLieu3. So the
+        // button number does not match the station list or the saved ingredient field.
         btnNguyenLieu3.onClick.AddListener(delegate ()
         {
             if (ManagerSave.Coin >= 17)
@@ -280,7 +280,10 @@ public class ControllButton : MonoBehaviour
                 if (number_Nl3 < ManagerObjectAll.manager.lstbep45.Count * 3)
                 {
                     ManagerSound.manager.Sound_4();
+                    ManagerSave.NguyenLieu4 = ManagerSave.NguyenLieu4 + 1;
+                    ManagerSave.NguyenLieu5 = ManagerSave.NguyenLieu5 + 1;
                     ManagerSave.NguyenLieu6 = ManagerSave.NguyenLieu6 + 1;
+                    ManagerSave.NguyenLieu7 = ManagerSave.NguyenLieu7 + 1;
                     number_Nl3 = number_Nl3 + 1;
                     ManagerSave.Coin = ManagerSave.Coin - 17;
                 }

@@ -407,12 +407,21 @@ public class ControllerBanbep : MonoBehaviour
         }
     }
     /// <summary>
-    /// Every frame: refresh the counts, set the draw order by the chef's spot, re-link the table
-    /// and move the chef. Only three-slot counters reach the part after CheckInsDoAn.
+    /// Every frame: refresh the counts, re-link the table spot (every counter), set the draw order
+    /// by the chef's spot and move the chef. Only three-slot counters reach the part after the re-link.
     /// </summary>
     void Update()
     {
         CheckInsDoAn();
+        // This re-link runs every frame, so a moved counter of any tag is attached to its new table spot
+        // on the next Update.
+        for (int i = 0; i < MangerPosTable.mang.PosTable.Length; i++)
+        {
+            if (this.gameObject.transform.position == MangerPosTable.mang.PosTable[i].transform.position)
+            {
+                MangerPosTable.mang.PosTable[i].gameObject.GetComponent<CheckPosTableNull>().obj = this.gameObject;
+            }
+        }
 
         if (this.gameObject.tag == "bep1" || this.gameObject.tag == "bep2" || this.gameObject.tag == "bep3")
         {
@@ -429,15 +438,6 @@ public class ControllerBanbep : MonoBehaviour
             if (humanchef.transform.position == PosMove[2].transform.position)
             {
                 humanchef.GetComponent<MeshRenderer>().sortingOrder = 36;
-            }
-            // This re-link runs every frame, so a moved counter is attached to its new table spot
-            // on the next Update.
-            for (int i = 0; i < MangerPosTable.mang.PosTable.Length; i++)
-            {
-                if (this.gameObject.transform.position == MangerPosTable.mang.PosTable[i].transform.position)
-                {
-                    MangerPosTable.mang.PosTable[i].gameObject.GetComponent<CheckPosTableNull>().obj = this.gameObject;
-                }
             }
             // Movement rules by active points. One active point: the chef snaps to it. None
             // active: he parks at PosMove[1].

@@ -150,8 +150,12 @@ public class ManagerObjectAll : MonoBehaviour {
         imgtulanh.fillAmount = 0.02f * ManagerSave.TuDoAn;
 
         // Each level case shows "count\target" and scales the bar by about 1/target. Level-up
-        // fires only when the rendered text equals the target exactly. A count that skips past the
-        // target never matches, and the level then stays where it is.
+        // fires when the rendered text equals the target. A count that skips past the target
+        // (10 x level up to level 24, 250 from 25 to 64) is first held at the target, so it matches.
+        int target = ManagerSave.Level <= 24 ? 10 * ManagerSave.Level : 250;
+        if (ManagerSave.Level >= 1 && ManagerSave.Level <= 64 && ManagerSave.CountImageLevel > target) {
+            ManagerSave.CountImageLevel = target;
+        }
         switch (ManagerSave.Level) {
             case 1:
                 // The verbatim string @"\10" produces a literal backslash, so the text reads like

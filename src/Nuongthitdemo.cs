@@ -570,10 +570,11 @@ public class Nuongthitdemo : MonoBehaviour
 		if (doan == ManagerObjectAll.manager.sprNguyenLieu[1]) ManagerSave.MonAn1 = ManagerSave.MonAn1 + 1;
 		if (doan == ManagerObjectAll.manager.sprNguyenLieu[3]) ManagerSave.MonAn2 = ManagerSave.MonAn2 + 1;
 		if (doan == ManagerObjectAll.manager.sprNguyenLieu[5]) ManagerSave.MonAn3 = ManagerSave.MonAn3 + 1;
-		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[0]) ManagerSave.MonAn4 = ManagerSave.MonAn4 + 1;
-		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[1]) ManagerSave.MonAn5 = ManagerSave.MonAn5 + 1;
+		// bep4/bep5: banh goi is dish 5, sandwich 7, curry 6, pizza 4.
+		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[0]) ManagerSave.MonAn5 = ManagerSave.MonAn5 + 1;
+		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[1]) ManagerSave.MonAn7 = ManagerSave.MonAn7 + 1;
 		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[2]) ManagerSave.MonAn6 = ManagerSave.MonAn6 + 1;
-		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[3]) ManagerSave.MonAn7 = ManagerSave.MonAn7 + 1;
+		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[3]) ManagerSave.MonAn4 = ManagerSave.MonAn4 + 1;
 		UnityEngine.Object.Destroy(obj);
 		ManagerSound.manager.Sound_5();
 		yield return new WaitForSeconds(2.5f);

@@ -86,7 +86,9 @@ public class CustomerTests {
         });
         cmds.AddRange(ShowSeats("PosDoAn"));
         cmds.AddRange(new[] { "wait 121", "click " + T + "/OrderUI/btnShowcoin", "stock" });
-        var run = new PlayerRun(Save(10, 5)).Run(cmds.ToArray());
+        var prefs = Save(10, 5);
+        prefs["CountImageLevel"] = 98;                     // +4 passes the target of 100
+        var run = new PlayerRun(prefs).Run(cmds.ToArray());
         string[] lines = run.Lines;
 
         // two guests, each parented to its own seat; the order is for two portions
@@ -103,6 +105,9 @@ public class CustomerTests {
         // pay doubles: 40 coins, 4 exp
         Assert.Equal(1040, run.Stock("Coin"));
         Assert.Equal(4, run.Stock("RangeLevel"));
+        // a count that passes the level's target still levels up, the count back to 0
+        Assert.Equal(11, run.Stock("Level"));
+        Assert.Equal(0, run.Stock("CountImageLevel"));
         run.NoExceptions();
     }
 

@@ -145,13 +145,25 @@ public class KitchenTests {
         Assert.Contains("children=[bep5_BanhmifinishPhu(Clone), phu_max5_1(Clone), phu_max5_2(Clone)]", l[16]);
         Assert.Contains("sprite=banhgoi_chin", l[18]);
         Assert.Contains("sprite=cari_chin", l[19]);
-        Assert.Contains("TuDoAn=2 MonAn1=-1 MonAn2=-1 MonAn3=-1 MonAn4=1 MonAn5=0 MonAn6=1 MonAn7=0", l[23]);
+        Assert.Contains("TuDoAn=2 MonAn1=-1 MonAn2=-1 MonAn3=-1 MonAn4=0 MonAn5=1 MonAn6=1 MonAn7=0", l[23]);  // banh goi is dish 5, curry 6
         // pizza (NguyenLieu5, 6, 2, MonAn3) and sandwich (NguyenLieu7, 4, MonAn1, MonAn2)
         Assert.Contains("children=[bep5_PhomatFinishPhu(Clone), phu_max5_2(Clone), phu_max5_0(Clone)]", l[26]);
         Assert.Contains("MonAn1=-2 MonAn2=-2 MonAn3=-2", l[32]);
         Assert.Contains("NguyenLieu2=0 NguyenLieu3=0 NguyenLieu4=0 NguyenLieu5=0 NguyenLieu6=0 NguyenLieu7=0", l[32]);
         Assert.Contains("children=[BanhmifinishPhu(Clone), phu_max5_1(Clone)]", l[34]);
         Assert.Contains("TuDoAn=4 MonAn1=-2 MonAn2=-2 MonAn3=-2 MonAn4=1 MonAn5=1 MonAn6=1 MonAn7=1", run.Line("Coin="));
+        run.NoExceptions();
+    }
+
+    [Fact]
+    public void IngredientsBoughtOnStoreButtonThreeLetASandwichGrillOnBep4() {
+        var run = Game(null, "bep4", ("Coin", 1000)).Run(
+            "click btnPlay", "wait 1.5", "tap PosTable7", "tap PosTable7", "wait 0.5", "tap NhaNguyenLieu", "wait 0.3",
+            "click btnNguyenLieu3", "click btnExitNguyenLieu", "tap PosTable7", "tap PosTable7", "wait 0.5",
+            "tap bep4(Clone)/Click", "wait 0.6", "drag Button_1 bep4(Clone)/Slot", "wait 5.5",
+            "show bep4(Clone)/Slot/BanhmifinishPhu(Clone)", "stock");
+        Assert.Contains("sprite=sandwich_chin", run.Line("BanhmifinishPhu(Clone)"));
+        Stocks(run, ("NguyenLieu4", 0), ("NguyenLieu7", 0), ("Coin", 983));
         run.NoExceptions();
     }
 

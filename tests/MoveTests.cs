@@ -46,6 +46,20 @@ public class MoveTests {
     }
 
     [Fact]
+    public void ABep4MovedOntoAFreeSlotStaysLinkedToItAndIsRestoredThere() {
+        var run = new PlayerRun(new Dictionary<string, object> { ["Level"] = 5, ["SaveHD"] = 1, ["Key17"] = "bep4(Clone)17" });
+        run.Run("click btnPlay", "wait 2", "tap bep4(Clone)/Click", "wait 1", "click MoveMax5",
+            "hold bep4(Clone)/Click 0.1", "move PosTable12", "release", "wait 1", "slots");
+        Assert.EndsWith(" bep4(Clone)", run.Line("slot 12 "));
+        Assert.EndsWith(" -", run.Line("slot 17 "));
+        run.NoExceptions();
+        run.Run("click btnPlay", "wait 2", "slots");
+        Assert.EndsWith(" bep4(Clone)", run.Line("slot 12 "));
+        Assert.EndsWith(" -", run.Line("slot 17 "));
+        run.NoExceptions();
+    }
+
+    [Fact]
     public void TableMovesWithItsGuestsAndPlateAndGoesBackFromAnOccupiedSlot() {
         PlayerRun run = Play(
             // the customer is on its way to the table: moved with it to slot 12's aisle point

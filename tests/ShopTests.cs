@@ -138,9 +138,10 @@ public class ShopTests {
             "click btnPlay", "wait 2.5", OpenStore,
             "click btnNguyenLieu3", "click btnNguyenLieu4", "click btnNguyenLieu2", "click btnNguyenLieu1",
             "stock", "show txt_Nl2"));
-        // Button 3 is capped by the bep4/bep5 list and fills NguyenLieu6, button 4 by the bep3 list
-        // and fills NguyenLieu3; with no bep2 or bep1, buttons 2 and 1 buy nothing.
-        Assert.Equal(1, run.Stock("NguyenLieu6"));
+        // Button 3 is capped by the bep4/bep5 list and fills NguyenLieu4 to 7, button 4 by the bep3
+        // list and fills NguyenLieu3; with no bep2 or bep1, buttons 2 and 1 buy nothing.
+        foreach (string key in new[] { "NguyenLieu4", "NguyenLieu5", "NguyenLieu6", "NguyenLieu7" })
+            Assert.Equal(1, run.Stock(key));
         Assert.Equal(1, run.Stock("NguyenLieu3"));
         Assert.Equal(0, run.Stock("NguyenLieu2"));
         Assert.Equal(0, run.Stock("NguyenLieu1"));
