@@ -350,8 +350,8 @@ public class ControllButton : MonoBehaviour
                         {
                             Destroy(lstsell[lstsell.Count - 1].GetComponent<ControllBanAn>().InsDoan1);
                         }
-                        ManagerObjectAll.manager.lstran.RemoveAt(ManagerObjectAll.manager.lstran.Count - 1);
-                        ManagerObjectAll.manager.lstobj.RemoveAt(ManagerObjectAll.manager.lstobj.Count - 1);
+                        ManagerObjectAll.manager.lstran.Remove(lstsell[lstsell.Count - 1].transform);
+                        ManagerObjectAll.manager.lstobj.Remove(lstsell[lstsell.Count - 1]);
                     }
                     else
                     {
@@ -367,18 +367,22 @@ public class ControllButton : MonoBehaviour
                             ManagerSave.Coin = ManagerSave.Coin + 80;
                             break;
                         case "bep2":
+                            ManagerObjectAll.manager.lstbep2.RemoveAt(ManagerObjectAll.manager.lstbep2.Count - 1);
                             gcoin.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = "+130";
                             ManagerSave.Coin = ManagerSave.Coin + 130;
                             break;
                         case "bep3":
+                            ManagerObjectAll.manager.lstbep3.RemoveAt(ManagerObjectAll.manager.lstbep3.Count - 1);
                             gcoin.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = "+180";
                             ManagerSave.Coin = ManagerSave.Coin + 180;
                             break;
                         case "bep4":
+                            ManagerObjectAll.manager.lstbep45.RemoveAt(ManagerObjectAll.manager.lstbep45.Count - 1);
                             gcoin.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = "+230";
                             ManagerSave.Coin = ManagerSave.Coin + 230;
                             break;
                         case "bep5":
+                            ManagerObjectAll.manager.lstbep45.RemoveAt(ManagerObjectAll.manager.lstbep45.Count - 1);
                             gcoin.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = "+280";
                             ManagerSave.Coin = ManagerSave.Coin + 280;
                             break;
@@ -1037,13 +1041,13 @@ public class ControllButton : MonoBehaviour
     }
     /// <summary>
     /// Clears the saved PlayerPrefs keys for the slot whose position equals the item being sold.
-    /// Slot i owns every key starting with "Key" + i. The loop assumes there are 17 slots and needs
-    /// an exact position match. The Gmnow, LayerGmnow and PosTarget keys are only cleared from
+    /// Slot i owns every key starting with "Key" + i. The loop checks every slot and needs an exact
+    /// position match. The Gmnow, LayerGmnow and PosTarget keys are only cleared from
     /// level 10 on.
     /// </summary>
     void DeleteKeyAll()
     {
-        for (int i = 0; i < 17; i++)
+        for (int i = 0; i < MangerPosTable.mang.PosTable.Length; i++)
         {
             if (lstsell.Count > 0)
             {

@@ -277,6 +277,8 @@ public class Nuongthitdemo : MonoBehaviour
 					ManagerSave.NguyenLieu5--;
 					ManagerSave.MonAn3--;
 				}
+				// As for the curry, the hide timer starts on every drop.
+				StartCoroutine(hidenguyenlieuconthieu());
 				// The branches below toggle children of nguyenlieuconthieu by index. Child 0 and
 				// child 1 are separate warning groups, and their own children mark single
 				// ingredients. Reordering that hierarchy changes which icon shows.
@@ -438,6 +440,7 @@ public class Nuongthitdemo : MonoBehaviour
 					ManagerSave.NguyenLieu2--;
 					ManagerSave.MonAn3--;
 				}
+				StartCoroutine(hidenguyenlieuconthieu());
 				if (ManagerSave.NguyenLieu5 > 0)
 				{
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(0).gameObject.SetActive(true);

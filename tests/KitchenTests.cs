@@ -156,6 +156,22 @@ public class KitchenTests {
     }
 
     [Fact]
+    public void TheMissingIngredientsBubbleOverBep4AndBep5HidesAfterTwoSeconds() {
+        var run = Game("bep4", "bep5", ("NguyenLieu2", 3), ("NguyenLieu5", 3), ("NguyenLieu6", 3)).Run(
+            "click btnPlay", "wait 1.5", "tap bep4(Clone)/Click", "wait 0.6", "drag Button_0 bep4(Clone)/Slot",  // banh goi
+            "tap bep4(Clone)/Click", "wait 0.3", "tap bep5(Clone)/Click", "wait 0.6", "drag Button_1 bep5(Clone)/Slot",  // pizza
+            "show bep4(Clone)/NguyenLieuConThieu", "show bep5(Clone)/NguyenLieuConThieu", "wait 2.1",
+            "show bep4(Clone)/NguyenLieuConThieu", "show bep5(Clone)/NguyenLieuConThieu", "stock");
+        string[] bubbles = run.All("NguyenLieuConThieu");
+        Assert.Contains("active=True", bubbles[0]);
+        Assert.Contains("active=True", bubbles[1]);
+        Assert.Contains("active=False", bubbles[2]);
+        Assert.Contains("active=False", bubbles[3]);
+        Stocks(run, ("NguyenLieu2", 1), ("NguyenLieu5", 1), ("NguyenLieu6", 2));
+        run.NoExceptions();
+    }
+
+    [Fact]
     public void IngredientsBoughtOnStoreButtonThreeLetASandwichGrillOnBep4() {
         var run = Game(null, "bep4", ("Coin", 1000)).Run(
             "click btnPlay", "wait 1.5", "tap PosTable7", "tap PosTable7", "wait 0.5", "tap NhaNguyenLieu", "wait 0.3",

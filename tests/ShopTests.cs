@@ -208,6 +208,36 @@ public class ShopTests {
         Assert.Contains("active=False", run.Line("MenuThitNuong"));
         Assert.EndsWith(" -", run.Line("slot 17"));
         run.NoExceptions();
+        // Closed at once: the sale has already cleared slot 17's keys, so the next start keeps it empty.
+        run.Run("click btnPlay", "wait 2", "slots");
+        Assert.EndsWith(" -", run.Line("slot 17"));
+    }
+
+    [Fact]
+    public void SellingTheOlderTableLeavesTheNewerOnesOrderPanelsWorking() {
+        var prefs = Prefs(300, 7, ("Key0", "bep1(Clone)0"), ("Key3", "bep2(Clone)3"), ("Key6", "bantrangkhan(Clone)6"),
+                          ("Key9", "banvangkhan(Clone)9"), ("Key12", "bando(Clone)12"));
+        prefs["MonAn1"] = 9; prefs["MonAn2"] = 9; prefs["TuDoAn"] = 18;
+        var run = new PlayerRun(prefs).Run(
+            "click btnPlay", "wait 1", "tap bantrangkhan(Clone)/Collider", "wait 0.3", "click btnSell", "wait 46",
+            "click banvangkhan(Clone)/OrderUI/btnOke", "wait 1.5", "click bando(Clone)/OrderUI/btnOke", "wait 1.5",
+            "show banvangkhan(Clone)/OrderUI/btnShowoke", "show bando(Clone)/OrderUI/btnShowoke");
+        // Opening bando's panel collapses banvangkhan's, so one is shown.
+        string[] panels = run.All("btnShowoke");
+        Assert.Contains("scale=(0.00, 0.00, 0.00)", panels[0]);
+        Assert.Contains("scale=(0.10, 0.10, 0.00)", panels[1]);
+        run.NoExceptions();
+    }
+
+    [Fact]
+    public void SellingTheOnlyBep3LeavesNoStoreCapForItsIngredient() {
+        var run = new PlayerRun(Prefs(500, 6, ("Key17", "bep1(Clone)17"), ("Key15", "bep3(Clone)15"))).Run(
+            "click btnPlay", "wait 2.5", "tap bep1(Clone)/Click", "wait 0.6", "tap bep1(Clone)/Click", "wait 0.5",
+            "tap bep3(Clone)/Click", "wait 0.6", "click btnSell", "wait 2.5", "tap PosTable15", "tap PosTable15",
+            "wait 0.6", "tap NhaNguyenLieu", "wait 0.2", "click btnNguyenLieu4", "click btnNguyenLieu4", "stock");
+        Assert.Equal(0, run.Stock("NguyenLieu3"));
+        Assert.Equal(680, run.Stock("Coin"));
+        run.NoExceptions();
     }
 
     [Fact]

@@ -65,7 +65,6 @@ namespace UnityEngine {
         internal readonly List<Component> components = new List<Component>();
         internal bool activeFlag = true;
         internal bool isPrefab;
-        internal bool pendingDestroy;
         internal float activatedAt;
         readonly Transform tr;
 
