@@ -13,8 +13,7 @@ public class CheckPosTableNull: MonoBehaviour
     public static CheckPosTableNull check;
     public GameObject obj;
     /// <summary>
-    /// Slot index from the last position search. It is kept between ticks because the search only
-    /// assigns it on a match.
+    /// Slot index from this tick's position search, or -1 when no PosTable entry matches.
     /// </summary>
     int j;
     /// <summary>
@@ -39,9 +38,9 @@ public class CheckPosTableNull: MonoBehaviour
     void SaveDataAll()
     {
         // Finds which saved slot this object sits on by comparing world positions. When several
-        // entries match, the highest index wins. When none match, j keeps the value from the
-        // previous tick, or 0 on the first tick, so the previous slot's keys are the ones written
-        // or cleared.
+        // entries match, the highest index wins. When none match, j is -1, which no case below
+        // handles, so no slot's keys are written or cleared.
+        j = -1;
         for (int i = 0; i < MangerPosTable.mang.PosTable.Length; i++)
         {
             // Unity's Vector3 == allows a tolerance of about 1e-5. A slot object moved slightly

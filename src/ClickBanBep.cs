@@ -280,8 +280,12 @@ public class ClickBanBep : MonoBehaviour {
         if (cl.gameObject.tag == "pos")
         {
             objpos = null;
-            // Leaving a slot clears its occupant, marking it free for other items.
-            cl.gameObject.GetComponent<CheckPosTableNull>().obj = null;
+            // Leaving a slot this stove occupies clears it, marking it free for other items. A
+            // slot held by another item keeps its occupant.
+            if (cl.gameObject.GetComponent<CheckPosTableNull>().obj == objeParent)
+            {
+                cl.gameObject.GetComponent<CheckPosTableNull>().obj = null;
+            }
         }
     }
 }

@@ -1018,7 +1018,7 @@ public class ControllBanAn : MonoBehaviour {
 		if(PosHuman[0].transform==gm.transform.parent||PosHuman[1].transform==gm.transform.parent||PosHuman[2].transform==gm.transform.parent||PosHuman[3].transform==gm.transform.parent){
 			checkshowbutton=true;
 		}
-		if(gm.transform.position!=PosHuman[0].transform.position&&gm.transform.position!=PosHuman[1].transform.position&&gm.transform.position!=PosHuman[2].transform.position&&gm.transform.position==PosHuman[3].transform.position){
+		if(gm.transform.position!=PosHuman[0].transform.position&&gm.transform.position!=PosHuman[1].transform.position&&gm.transform.position!=PosHuman[2].transform.position&&gm.transform.position!=PosHuman[3].transform.position){
 			checkshowbutton=false;
 		}
 	}

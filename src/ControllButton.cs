@@ -413,16 +413,15 @@ public class ControllButton : MonoBehaviour
                             break;
                     }
                     
-                    StartCoroutine(DisGcoin());
+                    StartCoroutine(DisGcoin(gcoin));
                 
+                    // The item is destroyed and its entries are removed from lstsell and lstalltable.
+                    Destroy(lstsell[lstsell.Count - 1]);
+                    lstsell.RemoveAt(lstsell.Count - 1);
+                    ManagerObjectAll.manager.lstalltable.RemoveAt(ManagerObjectAll.manager.lstalltable.Count - 1);
             }
-            // These steps run after the block whether or not the block above ran. The item is
-            // destroyed and its entries are removed from lstsell and lstalltable.
+            // The button hides whether or not anything was sold.
             Sell.SetActive(false);
-
-            Destroy(lstsell[lstsell.Count - 1]);
-            lstsell.RemoveAt(lstsell.Count - 1);
-            ManagerObjectAll.manager.lstalltable.RemoveAt(ManagerObjectAll.manager.lstalltable.Count - 1);
         });
 
     }
@@ -436,7 +435,7 @@ public class ControllButton : MonoBehaviour
         {
             coll.enabled = false;
         }
-        if (Exit.activeSelf == false || Setting.activeSelf == false)
+        if (Exit.activeSelf == false && Setting.activeSelf == false)
         {
             coll.enabled = true;
         }
@@ -652,7 +651,7 @@ public class ControllButton : MonoBehaviour
         {
             if (ManagerSave.Level >= 1 && ManagerSave.Coin >= 100)
             {
-                if (numberclick == 0)
+                if (numberclick == 0 && CheckPosNull())
                 {
                     checksetting = false;    
                     numberclick = 1;
@@ -665,10 +664,8 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.CountImageLevel = ManagerSave.CountImageLevel + 2;
                     ManagerSave.Coin = ManagerSave.Coin - 100;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
-                    //Check xem vi tri trong tab da bang null chua
-                    CheckPosNull();
-                    // After CheckPosNull, lsttran holds only one position, so this random pick
-                    // always picks index 0.
+                    // CheckPosNull, in the test above, leaves one position in lsttran, so this
+                    // random pick always picks index 0.
                     int randompostabel = Random.Range(0, lsttran.Length);
                     // objtabel must stay the newest purchase. InsPice, run by wait() one second
                     // later, spawns the reward icons at its position.
@@ -684,7 +681,7 @@ public class ControllButton : MonoBehaviour
         {
             if (ManagerSave.Level >= 2 && ManagerSave.Coin >= 150)
             {
-                if (numberclick == 0)
+                if (numberclick == 0 && CheckPosNull())
                 {
                     checksetting = false;
                     numberclick = 1;
@@ -697,7 +694,6 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.CountImageLevel = ManagerSave.CountImageLevel + 2;
                     ManagerSave.Coin = ManagerSave.Coin - 150;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
-                    CheckPosNull();
                     int randompostabel = Random.Range(0, lsttran.Length);
                     objtabel = Instantiate(ManagerObjectAll.manager.Banbep[1], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
@@ -711,7 +707,7 @@ public class ControllButton : MonoBehaviour
         {
             if (ManagerSave.Level >= 3 && ManagerSave.Coin >= 200)
             {
-                if (numberclick == 0)
+                if (numberclick == 0 && CheckPosNull())
                 {
                     checksetting = false;
                     numberclick = 1;
@@ -724,7 +720,6 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.CountImageLevel = ManagerSave.CountImageLevel + 2;
                     ManagerSave.Coin = ManagerSave.Coin - 200;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
-                    CheckPosNull();
                     int randompostabel = Random.Range(0, lsttran.Length);
                     objtabel = Instantiate(ManagerObjectAll.manager.Banbep[2], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
@@ -738,7 +733,7 @@ public class ControllButton : MonoBehaviour
         {
             if (ManagerSave.Level >= 4 && ManagerSave.Coin >= 250)
             {
-                if (numberclick == 0)
+                if (numberclick == 0 && CheckPosNull())
                 {
                     checksetting = false;    
                     numberclick = 1;
@@ -751,7 +746,6 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.CountImageLevel = ManagerSave.CountImageLevel + 2;
                     ManagerSave.Coin = ManagerSave.Coin - 250;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
-                    CheckPosNull();
                     int randompostabel = Random.Range(0, lsttran.Length);
                     objtabel = Instantiate(ManagerObjectAll.manager.Banbep[3], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
@@ -765,7 +759,7 @@ public class ControllButton : MonoBehaviour
         {
             if (ManagerSave.Level >= 5 && ManagerSave.Coin >= 300)
             {
-                if (numberclick == 0)
+                if (numberclick == 0 && CheckPosNull())
                 {
                     checksetting = false;
                     numberclick = 1;
@@ -778,7 +772,6 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.CountImageLevel = ManagerSave.CountImageLevel + 2;
                     ManagerSave.Coin = ManagerSave.Coin - 300;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
-                    CheckPosNull();
                     int randompostabel = Random.Range(0, lsttran.Length);
                     objtabel = Instantiate(ManagerObjectAll.manager.Banbep[4], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
@@ -792,7 +785,7 @@ public class ControllButton : MonoBehaviour
         {
             if (ManagerSave.Level >= 1 && ManagerSave.Coin >= 100)
             {
-                if (numberclick == 0)
+                if (numberclick == 0 && CheckPosNull())
                 {
                     checksetting = false;
                     numberclick = 1;
@@ -805,7 +798,6 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.CountImageLevel = ManagerSave.CountImageLevel + 2;
                     ManagerSave.Coin = ManagerSave.Coin - 100;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
-                    CheckPosNull();
                     int randompostabel = Random.Range(0, lsttran.Length);
                     objtabel = Instantiate(ManagerObjectAll.manager.Banan[0], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
@@ -820,7 +812,7 @@ public class ControllButton : MonoBehaviour
         {
             if (ManagerSave.Level >= 2 && ManagerSave.Coin >= 150)
             {
-                if (numberclick == 0)
+                if (numberclick == 0 && CheckPosNull())
                 {
                     checksetting = false;
                     numberclick = 1;
@@ -833,7 +825,6 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.CountImageLevel = ManagerSave.CountImageLevel + 2;
                     ManagerSave.Coin = ManagerSave.Coin - 150;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
-                    CheckPosNull();
                     int randompostabel = Random.Range(0, lsttran.Length);
                     objtabel = Instantiate(ManagerObjectAll.manager.Banan[1], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
@@ -847,7 +838,7 @@ public class ControllButton : MonoBehaviour
         {
             if (ManagerSave.Level >= 3 && ManagerSave.Coin >= 200)
             {
-                if (numberclick == 0)
+                if (numberclick == 0 && CheckPosNull())
                 {
                     checksetting = false;
                     numberclick = 1;
@@ -860,7 +851,6 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.CountImageLevel = ManagerSave.CountImageLevel + 2;
                     ManagerSave.Coin = ManagerSave.Coin - 200;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
-                    CheckPosNull();
                     int randompostabel = Random.Range(0, lsttran.Length);
                     objtabel = Instantiate(ManagerObjectAll.manager.Banan[2], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
@@ -874,7 +864,7 @@ public class ControllButton : MonoBehaviour
         {
             if (ManagerSave.Level >= 4 && ManagerSave.Coin >= 250)
             {
-                if (numberclick == 0)
+                if (numberclick == 0 && CheckPosNull())
                 {
                     checksetting = false;
                     numberclick = 1;
@@ -887,7 +877,6 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.CountImageLevel = ManagerSave.CountImageLevel + 2;
                     ManagerSave.Coin = ManagerSave.Coin - 250;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
-                    CheckPosNull();
                     int randompostabel = Random.Range(0, lsttran.Length);
                     objtabel = Instantiate(ManagerObjectAll.manager.Banan[3], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
@@ -901,7 +890,7 @@ public class ControllButton : MonoBehaviour
         {
             if (ManagerSave.Level >= 5 && ManagerSave.Coin >= 300)
             {
-                if (numberclick == 0)
+                if (numberclick == 0 && CheckPosNull())
                 {
                     checksetting = false;
                     numberclick = 1;
@@ -914,7 +903,6 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.CountImageLevel = ManagerSave.CountImageLevel + 2;
                     ManagerSave.Coin = ManagerSave.Coin - 300;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
-                    CheckPosNull();
                     int randompostabel = Random.Range(0, lsttran.Length);
                     objtabel = Instantiate(ManagerObjectAll.manager.Banan[4], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
@@ -927,11 +915,12 @@ public class ControllButton : MonoBehaviour
     }
     /// <summary>
     /// Goes through every table slot and keeps only the last one with nothing on it. If every slot
-    /// is taken, lsttran keeps its previous value, which is null before any free slot was ever
-    /// found.
+    /// is taken, lsttran is null and it returns false, so the purchase is refused before any coin
+    /// is taken.
     /// </summary>
-    public void CheckPosNull()
+    public bool CheckPosNull()
     {
+        lsttran = null;
         for (int i = 0; i < MangerPosTable.mang.PosTable.Length; i++)
         {
             if (MangerPosTable.mang.PosTable[i].GetComponent<CheckPosTableNull>().obj == null)
@@ -939,6 +928,7 @@ public class ControllButton : MonoBehaviour
                 lsttran = new Transform[] { MangerPosTable.mang.PosTable[i] };
             }
         }
+        return lsttran != null;
     }
     int coutpice;
     /// <summary>
@@ -1011,19 +1001,23 @@ public class ControllButton : MonoBehaviour
     /// </summary>
     IEnumerator disable()
     {
-        yield return new WaitForSeconds(3);
+        // wait() spawns this purchase's popups after 1 s; they are kept here at 1.5 s, before a
+        // later purchase (at least 1 s later) can replace g1 to g3.
+        yield return new WaitForSeconds(1.5f);
+        GameObject[] popups = { g1, g2, g3 };
+        yield return new WaitForSeconds(1.5f);
         iTween.PunchScale(ManagerObjectAll.manager.UICoin, iTween.Hash("amount", new Vector3(.3f, .3f, 0), "time", 1f, "easetype", "linear"));
         iTween.PunchScale(ManagerObjectAll.manager.UIExp, iTween.Hash("amount", new Vector3(.3f, .3f, 0), "time", 1f, "easetype", "linear"));
         iTween.PunchScale(ManagerObjectAll.manager.UIGem, iTween.Hash("amount", new Vector3(.3f, .3f, 0), "time", 1f, "easetype", "linear"));
-        Destroy(g1);
-        Destroy(g2);
-        Destroy(g3);
+        Destroy(popups[0]);
+        Destroy(popups[1]);
+        Destroy(popups[2]);
     }
-    IEnumerator DisGcoin()
+    IEnumerator DisGcoin(GameObject popup)
     {
         yield return new WaitForSeconds(1.5f);
         iTween.PunchScale(ManagerObjectAll.manager.UICoin, iTween.Hash("amount", new Vector3(.3f, .3f, 0), "time", 1f, "easetype", "linear"));
-        Destroy(gcoin);
+        Destroy(popup);
     }
     /// <summary>
     /// The exp and gem labels are fixed at +2 and +1, matching the CountImageLevel and Gem amounts

@@ -110,11 +110,12 @@ public class ControllerBanbep : MonoBehaviour
             }
             // A dish counts as done only when its SpriteRenderer is showing the very sprite asset
             // stored in ScThitnuong.spriteFinish. A different sprite that looks the same does not
-            // match.
+            // match. The count starts from 0 on each call, so it stays 0 when no occupied slot is
+            // done.
+            DemInsDoAnComplete = 0;
             switch (DemInsDoAn)
             {
-                // In cases 1 to 3 an unfinished dish leaves DemInsDoAnComplete at whatever value
-                // it held before.
+                // In cases 1 to 3 an unfinished dish leaves DemInsDoAnComplete at 0.
                 case 1:
                     if (this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite == this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish)
                     {
@@ -134,7 +135,7 @@ public class ControllerBanbep : MonoBehaviour
                     }
                     break;
                 // For slots 1+2: both done gives 4, only slot 1 gives 1, only slot 2 gives 2. If
-                // neither is done, the previous value stays.
+                // neither is done, it stays 0.
                 case 4:
                     if (this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite == this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish &&
                         this.gameObject.transform.GetChild(2).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite == this.gameObject.transform.GetChild(2).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish)
@@ -189,9 +190,9 @@ public class ControllerBanbep : MonoBehaviour
                         DemInsDoAnComplete = 3;
                     }
                     break;
-                // The six tests below cover every non-empty finished subset and are mutually
+                // The seven tests below cover every non-empty finished subset and are mutually
                 // exclusive. Example: slots 1 and 3 done, slot 2 still cooking, gives 5. If
-                // nothing is done, the previous value stays.
+                // nothing is done, it stays 0.
                 case 7:
                     if (this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite == this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish &&
                         this.gameObject.transform.GetChild(2).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite == this.gameObject.transform.GetChild(2).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish &&
@@ -200,7 +201,7 @@ public class ControllerBanbep : MonoBehaviour
                         DemInsDoAnComplete = 7;
                     }
                     if (this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite == this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish &&
-                        this.gameObject.transform.GetChild(2).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite == this.gameObject.transform.GetChild(2).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish &&
+                        this.gameObject.transform.GetChild(2).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite != this.gameObject.transform.GetChild(2).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish &&
                         this.gameObject.transform.GetChild(3).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite != this.gameObject.transform.GetChild(3).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish)
                     {
                         DemInsDoAnComplete = 1;
@@ -217,9 +218,7 @@ public class ControllerBanbep : MonoBehaviour
                     {
                         DemInsDoAnComplete = 3;
                     }
-                    // This test repeats the condition of the first "1 done, 2 done, 3 not" check
-                    // above but assigns 4. It runs later, so the final result for that state is 4,
-                    // not 1.
+                    // Slots 1 and 2 done, slot 3 not, gives 4.
                     if (this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite == this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish &&
                         this.gameObject.transform.GetChild(2).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite == this.gameObject.transform.GetChild(2).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish &&
                         this.gameObject.transform.GetChild(3).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite != this.gameObject.transform.GetChild(3).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish)
@@ -248,11 +247,14 @@ public class ControllerBanbep : MonoBehaviour
         else
         if (this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj != null && this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<SpriteRenderer>().sprite == this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj.GetComponent<ScThitnuong>().spriteFinish)
         {
+            DemInsDoAn = 1;
             DemInsDoAnComplete = 1;
         }
         else
         {
-            // An empty or unfinished single slot clears the count to 0.
+            // A single slot counts 1 while it holds a dish; an empty or unfinished one clears the
+            // finished count to 0.
+            DemInsDoAn = this.gameObject.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj != null ? 1 : 0;
             DemInsDoAnComplete = 0;
         }
     }

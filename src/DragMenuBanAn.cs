@@ -139,7 +139,7 @@ public class DragMenuBanAn : MonoBehaviour, IBeginDragHandler , IDragHandler , I
 
 					// The menu shrinks to zero scale after 0.2 s over 1 s. Nothing in this class
 					// scales it back up.
-					iTween.ScaleTo (gameObject, iTween.Hash ("scale", new Vector3 (0, 0, 0), "delay", 0.2f, "time", 1, "eseatype", "linear"));
+					iTween.ScaleTo (gameObject, iTween.Hash ("scale", new Vector3 (0, 0, 0), "delay", 0.2f, "time", 1, "easetype", "linear"));
 
 				}
 			}

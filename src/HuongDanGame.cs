@@ -293,8 +293,7 @@ public class HuongDanGame : MonoBehaviour {
 		if (MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj != null && CountHD == 15) {
 			MovingCamera.movecm.transform.position = Vector3.MoveTowards (MovingCamera.movecm.transform.position, new Vector3 (MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().objphucvu.transform.position.x, MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().objphucvu.transform.position.y, -10), 3f * Time.deltaTime);
 		}
-		// Reads obj without the null check used above.
-		if (MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().InsDoan != null) {
+		if (MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj != null && MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().InsDoan != null) {
 			CountHD = 16;
 		}
 	}
@@ -306,10 +305,10 @@ public class HuongDanGame : MonoBehaviour {
 		}
 
 		// Step 10 ends once gm is parented to one of the four PosHuman seats of table 16.
-		if (MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().gm.transform.parent == MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().PosHuman [0].transform ||
+		if (MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj != null && (MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().gm.transform.parent == MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().PosHuman [0].transform ||
 		    MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().gm.transform.parent == MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().PosHuman [1].transform ||
 		    MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().gm.transform.parent == MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().PosHuman [2].transform ||
-		    MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().gm.transform.parent == MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().PosHuman [3].transform) {
+		    MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().gm.transform.parent == MangerPosTable.mang.PosTable [16].GetComponent<CheckPosTableNull> ().obj.GetComponent<ControllBanAn> ().PosHuman [3].transform)) {
 			if(SaveHD == 0){
 			if (CountHD == 10) {
 				CountHD = 11;

@@ -113,10 +113,10 @@ public class ManagerObjectAll : MonoBehaviour {
     /// </summary>
     public void ButtonMove(GameObject obj) {
         ListObj.Add(obj);
-        // This is always true right after the Add above, so the listeners are attached on every
-        // call. The target object must have at least one child, or GetChild(0) throws when the
-        // button is clicked.
-        if (ListObj.Count > 0) {
+        // The listeners are attached on the first call only, so one click runs them once. The
+        // target object must have at least one child, or GetChild(0) throws when the button is
+        // clicked.
+        if (ListObj.Count == 1) {
             Move.onClick.AddListener(delegate {
                 ListObj[ListObj.Count - 1].transform.GetChild(0).gameObject.SetActive(true);
                 MenuThitNuong.SetActive(false);

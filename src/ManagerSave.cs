@@ -459,8 +459,8 @@ public class ManagerSave : MonoBehaviour
         PlayerPrefs.Save();
     }
     /// <summary>
-    /// The object instantiated most recently. It stays set between loop iterations and between
-    /// calls into LoadBanBep.
+    /// The object instantiated for the current slot. It is cleared at the start of each loop
+    /// iteration, so a slot never reuses the previous slot's object, and LoadBanBep reads it.
     /// </summary>
     private GameObject LoadListObj;
     /// <summary>
@@ -472,6 +472,7 @@ public class ManagerSave : MonoBehaviour
     {
         for (int i = 0; i < ListKey.Length; i++)
         {
+            LoadListObj = null;
             //kiểm tra DồnAn có tồn tại
             if (ListKey[i].ToString() != null)
             {
@@ -761,7 +762,7 @@ public class ManagerSave : MonoBehaviour
                     // the InsNguyenLieuMax5 prefabs at even indices 0, 2, 4 and 6.
                     if (ListInsDoBep[i] == 1)
                     {
-                        if (ListNameIns[i].Contains("PhomatFinishPhu(Clone)"))
+                        if (ListNameIns[i].StartsWith("PhomatFinishPhu(Clone)"))
                         {
                             LoadListObj.transform.GetChild(1).
                             GetComponent<Nuongthitdemo>().obj
@@ -769,10 +770,8 @@ public class ManagerSave : MonoBehaviour
                             LoadListObj.transform.GetChild(1).transform.position,
                             Quaternion.identity);
                         }
-                        // This check also matches a name ending in "bep5_BanhmifinishPhu(Clone)".
-                        // For that name both branches instantiate, and obj keeps the later
-                        // instance. The same holds for the Phomat pair.
-                        if (ListNameIns[i].Contains("BanhmifinishPhu(Clone)"))
+                        // StartsWith, so the bep5_ names below do not match here as well.
+                        if (ListNameIns[i].StartsWith("BanhmifinishPhu(Clone)"))
                         {
                             LoadListObj.transform.GetChild(1).
                             GetComponent<Nuongthitdemo>().obj
@@ -814,14 +813,14 @@ public class ManagerSave : MonoBehaviour
                     , Quaternion.identity);
                     if (ListInsDoBep[i] == 1)
                     {
-                        if (ListNameIns[i].Contains("PhomatFinishPhu(Clone)"))
+                        if (ListNameIns[i].StartsWith("PhomatFinishPhu(Clone)"))
                         {
                             LoadListObj.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj
                              = Instantiate(ManagerObjectAll.manager.InsNguyenLieuMax5[0],
                             LoadListObj.transform.GetChild(1).transform.position,
                             Quaternion.identity);
                         }
-                        if (ListNameIns[i].Contains("BanhmifinishPhu(Clone)"))
+                        if (ListNameIns[i].StartsWith("BanhmifinishPhu(Clone)"))
                         {
                             LoadListObj.transform.GetChild(1).GetComponent<Nuongthitdemo>().obj
                              = Instantiate(ManagerObjectAll.manager.InsNguyenLieuMax5[2],

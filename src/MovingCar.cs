@@ -12,6 +12,8 @@ public class MovingCar : MonoBehaviour {
 	public Transform posbeginend;
 	private int i;
 	private float speed;
+	// True while the Lexus waits at posend, so one stop() runs per arrival.
+	private bool stopping;
 	// Use this for initialization
 	void Start () {
 		// Speed is 2 world units per second and does not depend on frame rate.
@@ -24,6 +26,7 @@ public class MovingCar : MonoBehaviour {
 	IEnumerator stop(){
 		yield return new WaitForSeconds(5);
 		transform.position = posbeginend.position;
+		stopping = false;
 	}
 	// Update is called once per frame
 	void Update () {
@@ -39,7 +42,8 @@ public class MovingCar : MonoBehaviour {
 			if(transform.position != posend.position){
 				transform.position = Vector3.MoveTowards(transform.position,posend.position,speed * Time.deltaTime   );
 			}
-			else if(transform.position == posend.position){
+			else if(transform.position == posend.position && !stopping){
+				stopping = true;
 				StartCoroutine(stop());
 			}
 		}

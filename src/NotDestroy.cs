@@ -18,7 +18,7 @@ public class NotDestroy : MonoBehaviour {
 	private bool checkmoving = false;
 	/// <summary>
 	/// For two-stage paths, check is the stage within a leg: 0 means heading to the shared middle
-	/// waypoint, 1 means heading to the leg's end.
+	/// waypoint, 1 means heading to the leg's end, 2 means pausing at the end ("khach 4-cogai").
 	/// </summary>
 	private int check = 0;
 	static Dictionary<string, int> du;
@@ -221,8 +221,9 @@ public class NotDestroy : MonoBehaviour {
 					transform.localRotation = Quaternion.Euler(0, 0, 0);
 					transform.position = Vector3.MoveTowards(transform.position, posright[2].position, 0.5f * Time.deltaTime);
 					if(transform.position == posright[2].position){
-						// This customer pauses at each end. The coroutine sets checkmoving to true
-						// and check to 0 after 2 s.
+						// This customer pauses at each end. check 2 holds her still and starts one
+						// wait, which turns her round (checkmoving flips) with check 0 after 2 s.
+						check = 2;
 						StartCoroutine(wait());
 					}
 				}
@@ -240,6 +241,7 @@ public class NotDestroy : MonoBehaviour {
 					transform.localRotation = Quaternion.Euler(0, 0, 0);
 					transform.position = Vector3.MoveTowards(transform.position, posright[0].position, 0.5f * Time.deltaTime);
 					if(transform.position == posright[0].position){
+						check = 2;
 						StartCoroutine(wait());
 					}
 				}
@@ -248,11 +250,12 @@ public class NotDestroy : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Both arrivals of "khach 4-cogai" go through here, and it always sets checkmoving to true.
+	/// Both arrivals of "khach 4-cogai" go through here: after 2 s she turns round, out at
+	/// posright[2] and back in at posright[0].
 	/// </summary>
 	IEnumerator wait(){
 		yield return new WaitForSeconds(2);
-		checkmoving = true;
+		checkmoving = !checkmoving;
 		check = 0;
 	}
 	

@@ -295,7 +295,7 @@ public class Nuongthitdemo : MonoBehaviour
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(true);
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(true);
 				}
-				else if (ManagerSave.NguyenLieu5 > 0)
+				else if (ManagerSave.NguyenLieu2 <= 0)
 				{
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
@@ -344,7 +344,7 @@ public class Nuongthitdemo : MonoBehaviour
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(false);
+					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(false);
 					StartCoroutine(hidenguyenlieuconthieu());
 				}
 				if (ManagerSave.NguyenLieu4 > 0 && ManagerSave.NguyenLieu7 <= 0)
@@ -353,7 +353,7 @@ public class Nuongthitdemo : MonoBehaviour
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(true);
+					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(true);
 					StartCoroutine(hidenguyenlieuconthieu());
 				}
 			}
@@ -441,7 +441,9 @@ public class Nuongthitdemo : MonoBehaviour
 					ManagerSave.MonAn3--;
 				}
 				StartCoroutine(hidenguyenlieuconthieu());
-				if (ManagerSave.NguyenLieu5 > 0)
+				// Under child 0, child 1, the icon at index 0 is set for NguyenLieu5, index 1 for
+				// NguyenLieu6 and index 2 for NguyenLieu2; each shows while its stock is out.
+				if (ManagerSave.NguyenLieu5 <= 0)
 				{
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(0).gameObject.SetActive(true);
 				}
@@ -449,8 +451,6 @@ public class Nuongthitdemo : MonoBehaviour
 				{
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(0).gameObject.SetActive(false);
 				}
-				// Under child 0, child 1, the icon at index 2 is set for NguyenLieu2 and the icon
-				// at index 1 for NguyenLieu6.
 				if (ManagerSave.NguyenLieu2 <= 0 || ManagerSave.NguyenLieu6 <= 0)
 				{
 					if (ManagerSave.NguyenLieu2 <= 0)
@@ -464,7 +464,7 @@ public class Nuongthitdemo : MonoBehaviour
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(true);
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(false);
+					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(true);
 				}
 				else
 				{
@@ -479,7 +479,7 @@ public class Nuongthitdemo : MonoBehaviour
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(true);
 					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(false);
+					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(true);
 				}
 			}
 		}

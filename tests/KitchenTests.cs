@@ -156,19 +156,73 @@ public class KitchenTests {
     }
 
     [Fact]
-    public void TheMissingIngredientsBubbleOverBep4AndBep5HidesAfterTwoSeconds() {
-        var run = Game("bep4", "bep5", ("NguyenLieu2", 3), ("NguyenLieu5", 3), ("NguyenLieu6", 3)).Run(
-            "click btnPlay", "wait 1.5", "tap bep4(Clone)/Click", "wait 0.6", "drag Button_0 bep4(Clone)/Slot",  // banh goi
-            "tap bep4(Clone)/Click", "wait 0.3", "tap bep5(Clone)/Click", "wait 0.6", "drag Button_1 bep5(Clone)/Slot",  // pizza
-            "show bep4(Clone)/NguyenLieuConThieu", "show bep5(Clone)/NguyenLieuConThieu", "wait 2.1",
-            "show bep4(Clone)/NguyenLieuConThieu", "show bep5(Clone)/NguyenLieuConThieu", "stock");
-        string[] bubbles = run.All("NguyenLieuConThieu");
-        Assert.Contains("active=True", bubbles[0]);
-        Assert.Contains("active=True", bubbles[1]);
-        Assert.Contains("active=False", bubbles[2]);
-        Assert.Contains("active=False", bubbles[3]);
-        Stocks(run, ("NguyenLieu2", 1), ("NguyenLieu5", 1), ("NguyenLieu6", 2));
+    public void TheSavedFinishedCountFollowsTheDishesOnTheGrill() {
+        // Slot 1 done and plated while slot 2 still grills: nothing on the grill is finished.
+        var plated = Game("bep1", null, ("NguyenLieu1", 3)).Run(
+            "click btnPlay", "wait 1.5", "tap bep1(Clone)/Click", "wait 0.6", "drag Button_thit bep1(Clone)/Slot1",
+            "wait 5", "drag Button_thit bep1(Clone)/Slot2", "drag Button_dia bep1(Clone)/Slot1", "wait 4");
+        string save = File.ReadAllText(plated.PrefsFile);
+        Assert.Contains("Key3InsDoBep\t2", save);
+        Assert.Contains("Key3DemComplete\t0", save);
+        // All three slots full, only slot 1 done.
+        var first = Game("bep1", null, ("NguyenLieu1", 3)).Run(
+            "click btnPlay", "wait 1.5", "tap bep1(Clone)/Click", "wait 0.6", "drag Button_thit bep1(Clone)/Slot1",
+            "wait 2", "drag Button_thit bep1(Clone)/Slot2", "drag Button_thit bep1(Clone)/Slot3", "wait 4");
+        save = File.ReadAllText(first.PrefsFile);
+        Assert.Contains("Key3InsDoBep\t7", save);
+        Assert.Contains("Key3DemComplete\t1", save);
+        plated.NoExceptions();
+        first.NoExceptions();
+    }
+
+    [Fact]
+    public void ARestartRestoresTheCurryOnBep5AsOneDish() {
+        var run = Game(null, "bep5", ("NguyenLieu4", 1), ("NguyenLieu6", 1), ("NguyenLieu7", 1)).Run(
+            "click btnPlay", "wait 1.5", "tap bep5(Clone)/Click", "wait 0.6", "drag Button_0 bep5(Clone)/Slot", "wait 1.5");
+        run.Run("click btnPlay", "wait 1.5", "show bep5_BanhmifinishPhu(Clone)", "show BanhmifinishPhu(Clone)");
+        Assert.Contains("sprite=cari", run.Line("bep5_BanhmifinishPhu(Clone)"));
+        Assert.Contains("error: no object BanhmifinishPhu(Clone)", run.Lines);
         run.NoExceptions();
+    }
+
+    [Fact]
+    public void TheMissingIngredientsBubbleShowsOnlyWhatIsOutAndHidesAfterTwoSeconds() {
+        const string W4 = "bep4(Clone)/NguyenLieuConThieu", W5 = "bep5(Clone)/NguyenLieuConThieu";
+        string[] toBep5 = { "tap bep4(Clone)/Click", "wait 0.3", "tap bep5(Clone)/Click", "wait 0.6" };
+        // banh goi leaves NguyenLieu2 and 5 in stock: no bubble; the pizza then uses the last
+        // NguyenLieu5 and its bubble shows that icon, then hides.
+        var full = Game("bep4", "bep5", ("NguyenLieu2", 3), ("NguyenLieu5", 2), ("NguyenLieu6", 3)).Run(PlayerRun.Script(
+            "click btnPlay", "wait 1.5", "tap bep4(Clone)/Click", "wait 0.6", "drag Button_0 bep4(Clone)/Slot",
+            "show " + W4, toBep5, "drag Button_1 bep5(Clone)/Slot", "show " + W5, "show " + W5 + "/groupA/iconA1/a10",
+            "wait 2.1", "show " + W5, "stock"));
+        string[] bubbles = full.All("NguyenLieuConThieu");
+        Assert.Contains("active=False", bubbles[0]);
+        Assert.Contains("active=True", bubbles[1]);
+        Assert.StartsWith("a10 active=True pos", full.Line("a10"));
+        Assert.Contains("active=False", bubbles[2]);
+        Stocks(full, ("NguyenLieu2", 1), ("NguyenLieu5", 0), ("NguyenLieu6", 2));
+        full.NoExceptions();
+
+        // NguyenLieu7 out: the sandwich shows its icon (groupB child 1), the pizza with NguyenLieu6
+        // out shows that icon inside its group and not NguyenLieu5's.
+        var out7 = Game("bep4", "bep5", ("NguyenLieu2", 1), ("NguyenLieu4", 1), ("NguyenLieu5", 1)).Run(PlayerRun.Script(
+            "click btnPlay", "wait 1.5", "tap bep4(Clone)/Click", "wait 0.6", "drag Button_1 bep4(Clone)/Slot",
+            "show " + W4 + "/groupB/iconB0", "show " + W4 + "/groupB/iconB1", toBep5, "drag Button_1 bep5(Clone)/Slot",
+            "show " + W5 + "/groupA/iconA1/a10", "show " + W5 + "/groupA/iconA1/a11"));
+        Assert.StartsWith("iconB0 active=False", out7.Line("iconB0"));
+        Assert.StartsWith("iconB1 active=True pos", out7.Line("iconB1"));
+        Assert.StartsWith("a10 active=False", out7.Line("a10"));
+        Assert.StartsWith("a11 active=True pos", out7.Line("a11"));
+        out7.NoExceptions();
+
+        // NguyenLieu4 out: the sandwich shows groupB child 0, and the bubble hides after 2 s.
+        var out4 = Game("bep4", null, ("NguyenLieu7", 1)).Run(
+            "click btnPlay", "wait 1.5", "tap bep4(Clone)/Click", "wait 0.6", "drag Button_1 bep4(Clone)/Slot",
+            "show " + W4 + "/groupB/iconB0", "show " + W4 + "/groupB/iconB1", "wait 2.1", "show " + W4);
+        Assert.StartsWith("iconB0 active=True pos", out4.Line("iconB0"));
+        Assert.StartsWith("iconB1 active=False", out4.Line("iconB1"));
+        Assert.Contains("active=False", out4.Line("NguyenLieuConThieu"));
+        out4.NoExceptions();
     }
 
     [Fact]

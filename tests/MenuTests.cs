@@ -148,7 +148,7 @@ public class MenuTests {
             "wait 3", "show khach 4-cogai", "show Audi", "show Lexus",
             "wait 1.4", "show khach 4-cogai",
             "wait 1.1", "show khach 4-cogai", "show Lexus",
-            "wait 5", "show Lexus");
+            "wait 5", "show Lexus", "wait 14", "show khach 4-cogai");
         Func<string, float[]> p = name => PlayerRun.Pos(run.Line(name + " "));
         // t = 4.02 s at 0.5 u/s: 2.01 u along each route.
         Near(Along(p("posleft3"), p("posleft0"), 2.01f), PlayerRun.Pos(Shows(run, "khach 10-bagia")[0]));
@@ -163,12 +163,15 @@ public class MenuTests {
         Near(p("posright2"), PlayerRun.Pos(girl[0]));
         Near(p("posright2"), PlayerRun.Pos(girl[1]));
         Assert.True(Dist(p("posright2"), PlayerRun.Pos(girl[2])) > 0.3f, girl[2]);
-        // The Lexus parks at posend (3.75 s), 5 s later restarts from posbeginend and drives again.
+        // Back at posright[0] (about 17 s) she pauses 2 s and walks out again: at posright[2] by 28.5 s.
+        Near(p("posright2"), PlayerRun.Pos(girl[3]));
+        // The Lexus parks at posend (3.75 s), 5 s later restarts from posbeginend (8.75 s) and
+        // drives on at 2 u/s: 1.5 u along at 9.5 s, parked at posend again by 14.5 s.
         string[] lexus = Shows(run, "Lexus ");
         Near(p("LexusEnd"), PlayerRun.Pos(lexus[0]));
-        Near(p("LexusBeginEnd"), PlayerRun.Pos(lexus[1]));
-        float d = Dist(p("LexusBeginEnd"), PlayerRun.Pos(lexus[2]));
-        Assert.True(d > 0.5f && d < Dist(p("LexusBeginEnd"), p("LexusEnd")) - 0.5f, lexus[2]);
+        float d = Dist(p("LexusBeginEnd"), PlayerRun.Pos(lexus[1]));
+        Assert.True(d > 1f && d < 2f, lexus[1]);
+        Near(p("LexusEnd"), PlayerRun.Pos(lexus[2]));
         run.NoExceptions();
     }
 

@@ -43,6 +43,11 @@ public sealed class PlayerRun {
         return this;
     }
 
+    /// <summary>One command list from commands and arrays of commands, in order.</summary>
+    public static string[] Script(params object[] parts) {
+        return parts.SelectMany(p => p is string s ? new[] { s } : (string[])p).ToArray();
+    }
+
     /// <summary>The answer line that starts with the given text.</summary>
     public string Line(string start) {
         return Lines.LastOrDefault(l => l.StartsWith(start)) ?? throw new Xunit.Sdk.XunitException("no line starting " + start + " in:\n" + Output + "\n" + Errors);

@@ -35,7 +35,8 @@ public class SaveTests {
         run.Run("stock", "wait 2", "slots", "show PosHuman3", "show PosDoAn3",
             "show khach 1-thanhnienaodo(Clone)/Timer/txtTime",
             "show bep1(Clone)/Slot1/thittuoi(Clone)", "show bep1(Clone)/Slot2/thittuoi(Clone)", "show bep1(Clone)/Slot3",
-            "wait 6", "show bep1(Clone)/Slot2/thittuoi(Clone)");
+            "wait 6", "show bep1(Clone)/Slot2/thittuoi(Clone)",
+            "wait 120", "show bantrangkhan(Clone)/OrderUI/btnShowcoin", "show bantrangkhan(Clone)/OrderUI/btnOke");
         run.NoExceptions();
         Assert.Equal(counters, run.Lines.First(l => l.StartsWith("Coin=")));
         Assert.EndsWith(" bantrangkhan(Clone)", run.Line("slot 16 "));
@@ -50,6 +51,9 @@ public class SaveTests {
         Assert.Contains("sprite=thit_tuoi", food[1]);
         Assert.Contains("children=[]", run.Line("Slot3 "));
         Assert.Contains("sprite=thit_chin", food[2]);
+        // The restored guest on seat 3 has eaten: the coin button shows, and no second order is offered.
+        Assert.Contains("scale=(0.10, 0.10, 0.00)", run.Line("btnShowcoin "));
+        Assert.StartsWith("btnOke active=False", run.Line("btnOke "));
     }
 
     [Fact]
@@ -66,5 +70,17 @@ public class SaveTests {
         run.NoExceptions();
         Assert.Equal(seats[0], run.Line("PosHuman1 "));
         Assert.Equal(seats[1], run.Line("PosHuman2 "));
+
+        // A table on slot 6, with empty slots after it, keeps its companion's seat too (seats 0 and 3).
+        var before = new PlayerRun(new Dictionary<string, object> {
+            ["Level"] = 10, ["SaveHD"] = 1, ["Key0"] = "bep1(Clone)0", ["Key6"] = "bantrangkhan(Clone)6" });
+        string[] show = { "show PosHuman0", "show PosHuman3" };
+        before.Run(PlayerRun.Script("click btnPlay", "wait 30", show));
+        string[] saved = { before.Line("PosHuman0 "), before.Line("PosHuman3 ") };
+        Assert.Contains("children=[khach", saved[1]);
+        before.Run(PlayerRun.Script("click btnPlay", "wait 3", show));
+        before.NoExceptions();
+        Assert.Equal(saved[0], before.Line("PosHuman0 "));
+        Assert.Equal(saved[1], before.Line("PosHuman3 "));
     }
 }

@@ -23,10 +23,6 @@ public class ShopTests {
         return p;
     }
 
-    static string[] Script(params object[] parts) {
-        return parts.SelectMany(p => p is string s ? new[] { s } : (string[])p).ToArray();
-    }
-
     static string[] ShowCustomers() { return Customers.Select(c => "show " + c + "(Clone)").ToArray(); }
 
     static int CustomerLines(IEnumerable<string> lines) { return lines.Count(l => l.StartsWith("khach ")); }
@@ -98,6 +94,20 @@ public class ShopTests {
     }
 
     [Fact]
+    public void WithEverySlotTakenAPurchaseIsRefusedAndTakesNothing() {
+        var prefs = Prefs(1000, 5);
+        for (int i = 0; i < 18; i++) prefs["Key" + i] = "bep1(Clone)" + i;
+        var run = new PlayerRun(prefs).Run(
+            "click btnPlay", "wait 2", "click btnShop", "wait 1", "click btnPiceChef1", "click btnTable",
+            "click btnPiceTable1", "wait 1.5", "stock", "slots", "show Shop");
+        Assert.Equal(1000, run.Stock("Coin"));
+        Assert.Equal(15, run.Stock("Gem"));
+        Assert.Equal(18, run.All("slot ").Count(l => l.EndsWith(" bep1(Clone)")));
+        Assert.Contains("active=True", run.Line("Shop "));
+        run.NoExceptions();
+    }
+
+    [Fact]
     public void TheShopDoesNotOpenWhileTheGrillMenuIsOpen() {
         var run = new PlayerRun(Prefs(1000, 1, ("Key17", "bep1(Clone)17"))).Run(
             "click btnPlay", "wait 2.5", "tap bep1(Clone)/Click", "wait 0.3",
@@ -112,7 +122,7 @@ public class ShopTests {
 
     [Fact]
     public void AStoreVisitBuysAtMostThreePerStationAndClosingResetsTheCount() {
-        var run = new PlayerRun(Prefs(1000, 1, ("Key17", "bep1(Clone)17"))).Run(Script(
+        var run = new PlayerRun(Prefs(1000, 1, ("Key17", "bep1(Clone)17"))).Run(PlayerRun.Script(
             "click btnPlay", "wait 2.5", OpenStore, "show PanelNguyenLieu", "sounds",
             "click btnNguyenLieu1", "click btnNguyenLieu1", "click btnNguyenLieu1", "click btnNguyenLieu1",
             "stock", "show txt_Nl1", "sounds",
@@ -134,7 +144,7 @@ public class ShopTests {
 
     [Fact]
     public void StoreButtonsThreeAndFourFollowTheirOwnStationListsAndStocks() {
-        var run = new PlayerRun(Prefs(1000, 4, ("Key17", "bep4(Clone)17"), ("Key16", "bep3(Clone)16"))).Run(Script(
+        var run = new PlayerRun(Prefs(1000, 4, ("Key17", "bep4(Clone)17"), ("Key16", "bep3(Clone)16"))).Run(PlayerRun.Script(
             "click btnPlay", "wait 2.5", OpenStore,
             "click btnNguyenLieu3", "click btnNguyenLieu4", "click btnNguyenLieu2", "click btnNguyenLieu1",
             "stock", "show txt_Nl2"));
@@ -152,7 +162,7 @@ public class ShopTests {
 
     [Fact]
     public void StoreMarksWhatCoinsCannotPayAndRefusesThoseBuys() {
-        var run = new PlayerRun(Prefs(16, 1, ("Key17", "bep1(Clone)17"))).Run(Script(
+        var run = new PlayerRun(Prefs(16, 1, ("Key17", "bep1(Clone)17"))).Run(PlayerRun.Script(
             "click btnPlay", "wait 2.5", OpenStore,
             "show txt_not1", "show txt_not2", "show txt_not3", "show txt_not4",
             "click btnNguyenLieu1", "click btnNguyenLieu1", "click btnNguyenLieu1",
@@ -173,7 +183,7 @@ public class ShopTests {
 
     [Fact]
     public void SellingATableRefundsItAndRemovesItWithItsCustomer() {
-        var run = new PlayerRun(Prefs(500, 5, ("Key16", "bantrangkhan(Clone)16"), ("Key17", "bep1(Clone)17"))).Run(Script(
+        var run = new PlayerRun(Prefs(500, 5, ("Key16", "bantrangkhan(Clone)16"), ("Key17", "bep1(Clone)17"))).Run(PlayerRun.Script(
             "click btnPlay", "wait 3", ShowCustomers(),
             "tap bantrangkhan(Clone)/Collider", "show Sell", "click btnSell",
             "show Coin(Clone)", "show Coin(Clone)/CoinLabel/Text", "stock", "wait 0.02",
