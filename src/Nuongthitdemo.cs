@@ -1,4 +1,4 @@
-using System;
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -33,20 +33,20 @@ public class Nuongthitdemo : MonoBehaviour
 		box = GetComponent<BoxCollider2D>();
 		if (obj != null)
 		{
-			obj.transform.SetParent(base.gameObject.transform);
-			if (base.gameObject.transform.parent.tag == "bep1")
+			obj.transform.SetParent(gameObject.transform);
+			if (gameObject.transform.parent.tag == "bep1")
 			{
 				iTween.ScaleTo(obj, iTween.Hash("scale", new Vector3(0.35f, 0.35f, 0f), "time", 0f, "easetype", "linear"));
 			}
-			else if (base.gameObject.transform.parent.tag == "bep2")
+			else if (gameObject.transform.parent.tag == "bep2")
 			{
 				iTween.ScaleTo(obj, iTween.Hash("scale", new Vector3(0.3f, 0.3f, 0f), "time", 0f, "easetype", "linear"));
 			}
-			else if (base.gameObject.transform.parent.tag == "bep3")
+			else if (gameObject.transform.parent.tag == "bep3")
 			{
 				iTween.ScaleTo(obj, iTween.Hash("scale", new Vector3(0.3f, 0.3f, 0f), "time", 0f, "easetype", "linear"));
 			}
-			else if (base.gameObject.transform.parent.tag == "bep4" || base.gameObject.transform.parent.tag == "bep5")
+			else if (gameObject.transform.parent.tag == "bep4" || gameObject.transform.parent.tag == "bep5")
 			{
 				iTween.ScaleTo(obj, iTween.Hash("scale", new Vector3(0.32f, 0.32f, 0f), "time", 0f, "easetype", "linear"));
 			}
@@ -68,29 +68,29 @@ public class Nuongthitdemo : MonoBehaviour
 		obj.transform.localScale = new Vector3(0.4f, 0.4f, 0f);
 		// The tweens and wait only start when the food spawned away from the station. The
 		// parenting and the i lock below apply either way.
-		if (obj.transform.position != base.gameObject.transform.position)
+		if (obj.transform.position != gameObject.transform.position)
 		{
-			iTween.MoveTo(obj, iTween.Hash("position", base.gameObject.transform.position, "time", 2, "easetype", "linear"));
+			iTween.MoveTo(obj, iTween.Hash("position", gameObject.transform.position, "time", 2, "easetype", "linear"));
 			iTween.ColorTo(obj, iTween.Hash("a", 0.2f, "time", 5f, "easetype", "linear"));
-			if (base.gameObject.transform.parent.tag == "bep1")
+			if (gameObject.transform.parent.tag == "bep1")
 			{
 				iTween.ScaleTo(obj, iTween.Hash("scale", new Vector3(0.35f, 0.35f, 0f), "time", 2f, "easetype", "linear"));
 			}
-			else if (base.gameObject.transform.parent.tag == "bep2")
+			else if (gameObject.transform.parent.tag == "bep2")
 			{
 				iTween.ScaleTo(obj, iTween.Hash("scale", new Vector3(0.3f, 0.3f, 0f), "time", 2f, "easetype", "linear"));
 			}
-			else if (base.gameObject.transform.parent.tag == "bep3")
+			else if (gameObject.transform.parent.tag == "bep3")
 			{
 				iTween.ScaleTo(obj, iTween.Hash("scale", new Vector3(0.3f, 0.3f, 0f), "time", 2f, "easetype", "linear"));
 			}
-			else if (base.gameObject.transform.parent.tag == "bep4" || base.gameObject.transform.parent.tag == "bep5")
+			else if (gameObject.transform.parent.tag == "bep4" || gameObject.transform.parent.tag == "bep5")
 			{
 				iTween.ScaleTo(obj, iTween.Hash("scale", new Vector3(0.32f, 0.32f, 0f), "time", 2f, "easetype", "linear"));
 			}
 			StartCoroutine(wait());
 		}
-		obj.transform.parent = base.gameObject.transform;
+		obj.transform.parent = gameObject.transform;
 		// i = 1 marks the slot busy, so the drop branches ignore further dishes until the food is
 		// plated.
 		i = 1;
@@ -104,31 +104,31 @@ public class Nuongthitdemo : MonoBehaviour
 	/// </summary>
 	public void EventNguyenLieuPhu()
 	{
-		if (Nguyenlieuphu.transform.position != base.gameObject.transform.position)
+		if (Nguyenlieuphu.transform.position != gameObject.transform.position)
 		{
-			iTween.MoveTo(Nguyenlieuphu, iTween.Hash("position", base.gameObject.transform.position, "time", 2, "easetype", "linear"));
+			iTween.MoveTo(Nguyenlieuphu, iTween.Hash("position", gameObject.transform.position, "time", 2, "easetype", "linear"));
 			iTween.ColorTo(Nguyenlieuphu, iTween.Hash("a", 0.2f, "time", 5f, "easetype", "linear"));
-			if (base.gameObject.transform.parent.tag == "bep3")
+			if (gameObject.transform.parent.tag == "bep3")
 			{
 				Nguyenlieuphu.transform.localScale = new Vector3(0.4f, 0.4f, 0f);
 				iTween.ScaleTo(Nguyenlieuphu, iTween.Hash("scale", new Vector3(0.32f, 0.32f, 0f), "time", 2f, "easetype", "linear"));
 			}
-			else if (base.gameObject.transform.parent.tag == "bep4")
+			else if (gameObject.transform.parent.tag == "bep4")
 			{
 				Nguyenlieuphu.transform.localScale = new Vector3(0.32f, 0.32f, 0f);
 				iTween.ScaleTo(Nguyenlieuphu, iTween.Hash("scale", new Vector3(0.3f, 0.3f, 0f), "time", 2f, "easetype", "linear"));
 			}
-			else if (base.gameObject.transform.parent.tag == "bep5")
+			else if (gameObject.transform.parent.tag == "bep5")
 			{
 				Nguyenlieuphu.transform.localScale = new Vector3(0.32f, 0.32f, 0f);
 				iTween.ScaleTo(Nguyenlieuphu, iTween.Hash("scale", new Vector3(0.3f, 0.3f, 0f), "time", 2f, "easetype", "linear"));
 				NguyenlieuphuBep5.transform.localScale = new Vector3(0.32f, 0.32f, 0f);
-				iTween.MoveTo(NguyenlieuphuBep5, iTween.Hash("position", base.gameObject.transform.position, "time", 2, "easetype", "linear"));
+				iTween.MoveTo(NguyenlieuphuBep5, iTween.Hash("position", gameObject.transform.position, "time", 2, "easetype", "linear"));
 				iTween.ScaleTo(NguyenlieuphuBep5, iTween.Hash("scale", new Vector3(0.3f, 0.3f, 0f), "time", 2f, "easetype", "linear"));
-				NguyenlieuphuBep5.transform.parent = base.gameObject.transform;
+				NguyenlieuphuBep5.transform.parent = gameObject.transform;
 			}
 		}
-		Nguyenlieuphu.transform.parent = base.gameObject.transform;
+		Nguyenlieuphu.transform.parent = gameObject.transform;
 	}
 
 	/// <summary>
@@ -136,30 +136,30 @@ public class Nuongthitdemo : MonoBehaviour
 	/// checkNguyenlieuphu was set by the drop branch to choose which dish's side prefabs are used.
 	/// Example: on bep5, false spawns InsNguyenLieuPhuMax5[2] and [1], and true spawns [0] and [2].
 	/// </summary>
-	private System.Collections.IEnumerator waitnguyenlieuphu()
+	private IEnumerator waitnguyenlieuphu()
 	{
 		yield return new WaitForSeconds(0.5f);
-		if (base.gameObject.transform.parent.tag == "bep3")
+		if (gameObject.transform.parent.tag == "bep3")
 		{
-			Nguyenlieuphu = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhu[0], PosInitDoAn.transform.position, Quaternion.identity);
+			Nguyenlieuphu = Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhu[0], PosInitDoAn.transform.position, Quaternion.identity);
 		}
-		else if (base.gameObject.transform.parent.tag == "bep4" && !checkNguyenlieuphu)
+		else if (gameObject.transform.parent.tag == "bep4" && !checkNguyenlieuphu)
 		{
-			Nguyenlieuphu = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[0], PosInitDoAn.transform.position, Quaternion.identity);
+			Nguyenlieuphu = Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[0], PosInitDoAn.transform.position, Quaternion.identity);
 		}
-		else if (base.gameObject.transform.parent.tag == "bep4" && checkNguyenlieuphu)
+		else if (gameObject.transform.parent.tag == "bep4" && checkNguyenlieuphu)
 		{
-			Nguyenlieuphu = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[1], PosInitDoAn.transform.position, Quaternion.identity);
+			Nguyenlieuphu = Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[1], PosInitDoAn.transform.position, Quaternion.identity);
 		}
-		else if (base.gameObject.transform.parent.tag == "bep5" && !checkNguyenlieuphu)
+		else if (gameObject.transform.parent.tag == "bep5" && !checkNguyenlieuphu)
 		{
-			Nguyenlieuphu = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[2], PosInitDoAn.transform.position, Quaternion.identity);
-			NguyenlieuphuBep5 = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[1], PosInitDoAn.transform.position, Quaternion.identity);
+			Nguyenlieuphu = Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[2], PosInitDoAn.transform.position, Quaternion.identity);
+			NguyenlieuphuBep5 = Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[1], PosInitDoAn.transform.position, Quaternion.identity);
 		}
-		else if (base.gameObject.transform.parent.tag == "bep5" && checkNguyenlieuphu)
+		else if (gameObject.transform.parent.tag == "bep5" && checkNguyenlieuphu)
 		{
-			Nguyenlieuphu = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[0], PosInitDoAn.transform.position, Quaternion.identity);
-			NguyenlieuphuBep5 = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[2], PosInitDoAn.transform.position, Quaternion.identity);
+			Nguyenlieuphu = Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[0], PosInitDoAn.transform.position, Quaternion.identity);
+			NguyenlieuphuBep5 = Instantiate(ManagerObjectAll.manager.InsNguyenLieuPhuMax5[2], PosInitDoAn.transform.position, Quaternion.identity);
 		}
 		// EventNguyenLieuPhu reads Nguyenlieuphu and, on bep5, NguyenlieuphuBep5. Both must be
 		// spawned before it is called.
@@ -168,18 +168,18 @@ public class Nuongthitdemo : MonoBehaviour
 		// they arrive. On stations other than bep5, NguyenlieuphuBep5 keeps whatever it held
 		// before.
 		yield return new WaitForSeconds(2f);
-		UnityEngine.Object.Destroy(Nguyenlieuphu);
-		UnityEngine.Object.Destroy(NguyenlieuphuBep5);
+		Destroy(Nguyenlieuphu);
+		Destroy(NguyenlieuphuBep5);
 	}
 
 	/// <summary>
 	/// Hides the missing-ingredient warning 2 s after it was shown. Several drops in a row start
 	/// several timers, and each one turns the warning off.
 	/// </summary>
-	private System.Collections.IEnumerator hidenguyenlieuconthieu()
+	private IEnumerator hidenguyenlieuconthieu()
 	{
 		yield return new WaitForSeconds(2f);
-		base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(false);
+		gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(false);
 	}
 
 	/// <summary>
@@ -192,13 +192,13 @@ public class Nuongthitdemo : MonoBehaviour
 	{
 		if (obj == null)
 		{
-			if (coll.gameObject.tag == "thitfinish" && base.gameObject.transform.parent.tag == "bep1")
+			if (coll.gameObject.tag == "thitfinish" && gameObject.transform.parent.tag == "bep1")
 			{
 				if (i == 0 && obj == null && ManagerSave.NguyenLieu1 > 0)
 				{
 					ManagerSound.manager.Sound_0();
 					checkObj = true;
-					base.gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
+					gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
 					// Tutorial hook: dropping the first dish at step 6 closes the menu and
 					// advances the tutorial to step 7. The same pattern at step 12 advances it to
 					// 13 when plating.
@@ -210,7 +210,7 @@ public class Nuongthitdemo : MonoBehaviour
 					// The stock is decremented only after the food is spawned and placed, and only
 					// when every required counter was above zero. Example: with NguyenLieu1 at 1,
 					// one drop cooks and leaves 0, and the warning below shows at once.
-					obj = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieu[0], PosInitDoAn.transform.position, Quaternion.identity);
+					obj = Instantiate(ManagerObjectAll.manager.InsNguyenLieu[0], PosInitDoAn.transform.position, Quaternion.identity);
 					EventVaCham();
 					ManagerSave.NguyenLieu1--;
 				}
@@ -219,46 +219,46 @@ public class Nuongthitdemo : MonoBehaviour
 				// hidenguyenlieuconthieu hides it after 2 s.
 				if (ManagerSave.NguyenLieu1 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
 					StartCoroutine(hidenguyenlieuconthieu());
 				}
 			}
-			else if (coll.gameObject.tag == "banhmi" && base.gameObject.transform.parent.tag == "bep2")
+			else if (coll.gameObject.tag == "banhmi" && gameObject.transform.parent.tag == "bep2")
 			{
 				if (i == 0 && obj == null && ManagerSave.NguyenLieu2 > 0)
 				{
 					ManagerSound.manager.Sound_0();
 					checkObj = true;
-					base.gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
-					obj = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieu[2], PosInitDoAn.transform.position, Quaternion.identity);
+					gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
+					obj = Instantiate(ManagerObjectAll.manager.InsNguyenLieu[2], PosInitDoAn.transform.position, Quaternion.identity);
 					EventVaCham();
 					ManagerSave.NguyenLieu2--;
 				}
 				if (ManagerSave.NguyenLieu2 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
 					StartCoroutine(hidenguyenlieuconthieu());
 				}
 			}
-			else if (coll.gameObject.tag == "phomatfinish" && base.gameObject.transform.parent.tag == "bep3")
+			else if (coll.gameObject.tag == "phomatfinish" && gameObject.transform.parent.tag == "bep3")
 			{
 				if (i == 0 && obj == null && ManagerSave.NguyenLieu3 > 0)
 				{
 					ManagerSound.manager.Sound_0();
 					checkObj = true;
-					base.gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
-					obj = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieu[4], PosInitDoAn.transform.position, Quaternion.identity);
+					gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
+					obj = Instantiate(ManagerObjectAll.manager.InsNguyenLieu[4], PosInitDoAn.transform.position, Quaternion.identity);
 					EventVaCham();
 					StartCoroutine(waitnguyenlieuphu());
 					ManagerSave.NguyenLieu3--;
 				}
 				if (ManagerSave.NguyenLieu3 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
 					StartCoroutine(hidenguyenlieuconthieu());
 				}
 			}
-			else if (coll.gameObject.tag == "banhgoifinish" && base.gameObject.transform.parent.tag == "bep4")
+			else if (coll.gameObject.tag == "banhgoifinish" && gameObject.transform.parent.tag == "bep4")
 			{
 				// bep4 bread rolls need NguyenLieu2 and NguyenLieu5. Each cook also lowers MonAn3,
 				// with no check on that counter.
@@ -266,11 +266,11 @@ public class Nuongthitdemo : MonoBehaviour
 				{
 					ManagerSound.manager.Sound_0();
 					checkObj = true;
-					base.gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
+					gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
 					// false selects side prefab InsNguyenLieuPhuMax5[0] for this dish in
 					// waitnguyenlieuphu.
 					checkNguyenlieuphu = false;
-					obj = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuMax5[0], PosInitDoAn.transform.position, Quaternion.identity);
+					obj = Instantiate(ManagerObjectAll.manager.InsNguyenLieuMax5[0], PosInitDoAn.transform.position, Quaternion.identity);
 					EventVaCham();
 					StartCoroutine(waitnguyenlieuphu());
 					ManagerSave.NguyenLieu2--;
@@ -284,35 +284,35 @@ public class Nuongthitdemo : MonoBehaviour
 				// ingredients. Reordering that hierarchy changes which icon shows.
 				if (ManagerSave.NguyenLieu2 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
 					StartCoroutine(hidenguyenlieuconthieu());
 					ManagerObjectAll.manager.MenuThitNuong.SetActive(false);
 				}
 				if (ManagerSave.NguyenLieu5 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(true);
 				}
 				else if (ManagerSave.NguyenLieu2 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(true);
 				}
 				if (ManagerSave.NguyenLieu2 > 0 && ManagerSave.NguyenLieu5 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
 					StartCoroutine(hidenguyenlieuconthieu());
 				}
 			}
-			else if (coll.gameObject.tag == "sanwichfinish" && base.gameObject.transform.parent.tag == "bep4")
+			else if (coll.gameObject.tag == "sanwichfinish" && gameObject.transform.parent.tag == "bep4")
 			{
 				// bep4 sandwiches need NguyenLieu7 and NguyenLieu4, and lower both MonAn1 and
 				// MonAn2 per cook.
@@ -320,10 +320,10 @@ public class Nuongthitdemo : MonoBehaviour
 				{
 					ManagerSound.manager.Sound_0();
 					checkObj = true;
-					base.gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
+					gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
 					// true selects side prefab InsNguyenLieuPhuMax5[1] in waitnguyenlieuphu.
 					checkNguyenlieuphu = true;
-					obj = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuMax5[2], PosInitDoAn.transform.position, Quaternion.identity);
+					obj = Instantiate(ManagerObjectAll.manager.InsNguyenLieuMax5[2], PosInitDoAn.transform.position, Quaternion.identity);
 					EventVaCham();
 					StartCoroutine(waitnguyenlieuphu());
 					ManagerSave.NguyenLieu7--;
@@ -333,40 +333,40 @@ public class Nuongthitdemo : MonoBehaviour
 				}
 				if (ManagerSave.NguyenLieu4 <= 0 && ManagerSave.NguyenLieu7 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
 					StartCoroutine(hidenguyenlieuconthieu());
 				}
 				if (ManagerSave.NguyenLieu4 <= 0 && ManagerSave.NguyenLieu7 > 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(false);
 					StartCoroutine(hidenguyenlieuconthieu());
 				}
 				if (ManagerSave.NguyenLieu4 > 0 && ManagerSave.NguyenLieu7 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(0).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).GetChild(1).gameObject.SetActive(true);
 					StartCoroutine(hidenguyenlieuconthieu());
 				}
 			}
-			else if (coll.gameObject.tag == "carifinish" && base.gameObject.transform.parent.tag == "bep5")
+			else if (coll.gameObject.tag == "carifinish" && gameObject.transform.parent.tag == "bep5")
 			{
 				// bep5 curry needs NguyenLieu4, NguyenLieu6 and NguyenLieu7 all above zero.
 				if (i == 0 && obj == null && ManagerSave.NguyenLieu4 > 0 && ManagerSave.NguyenLieu6 > 0 && ManagerSave.NguyenLieu7 > 0)
 				{
 					ManagerSound.manager.Sound_0();
 					checkObj = true;
-					base.gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
+					gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
 					checkNguyenlieuphu = false;
-					obj = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuMax5[4], PosInitDoAn.transform.position, Quaternion.identity);
+					obj = Instantiate(ManagerObjectAll.manager.InsNguyenLieuMax5[4], PosInitDoAn.transform.position, Quaternion.identity);
 					EventVaCham();
 					StartCoroutine(waitnguyenlieuphu());
 					ManagerSave.NguyenLieu4--;
@@ -380,59 +380,59 @@ public class Nuongthitdemo : MonoBehaviour
 				StartCoroutine(hidenguyenlieuconthieu());
 				if (ManagerSave.NguyenLieu6 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(true);
 					StartCoroutine(hidenguyenlieuconthieu());
 				}
 				if (ManagerSave.NguyenLieu6 > 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(false);
 				}
 				// The icons for NguyenLieu4 (child 0) and NguyenLieu7 (child 2) are first set one
 				// by one. The combined check after them then overrides both: if either is out,
 				// both icons show.
 				if (ManagerSave.NguyenLieu4 > 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(0).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(0).gameObject.SetActive(false);
 				}
 				else
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
 				}
 				if (ManagerSave.NguyenLieu7 > 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(2).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(2).gameObject.SetActive(false);
 				}
 				else
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(2).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(2).gameObject.SetActive(true);
 				}
 				if (ManagerSave.NguyenLieu4 > 0 && ManagerSave.NguyenLieu7 > 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(2).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(0).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(2).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(0).gameObject.SetActive(false);
 				}
 				else
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(2).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(2).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
 				}
 			}
-			else if (coll.gameObject.tag == "pizzafinish" && base.gameObject.transform.parent.tag == "bep5")
+			else if (coll.gameObject.tag == "pizzafinish" && gameObject.transform.parent.tag == "bep5")
 			{
 				// bep5 pizza needs NguyenLieu5, NguyenLieu6 and NguyenLieu2, and lowers MonAn3.
 				if (i == 0 && obj == null && ManagerSave.NguyenLieu5 > 0 && ManagerSave.NguyenLieu6 > 0 && ManagerSave.NguyenLieu2 > 0)
 				{
 					ManagerSound.manager.Sound_0();
 					checkObj = true;
-					base.gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
+					gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = true;
 					checkNguyenlieuphu = true;
-					obj = (GameObject)UnityEngine.Object.Instantiate(ManagerObjectAll.manager.InsNguyenLieuMax5[6], PosInitDoAn.transform.position, Quaternion.identity);
+					obj = Instantiate(ManagerObjectAll.manager.InsNguyenLieuMax5[6], PosInitDoAn.transform.position, Quaternion.identity);
 					EventVaCham();
 					StartCoroutine(waitnguyenlieuphu());
 					ManagerSave.NguyenLieu5--;
@@ -445,48 +445,48 @@ public class Nuongthitdemo : MonoBehaviour
 				// NguyenLieu6 and index 2 for NguyenLieu2; each shows while its stock is out.
 				if (ManagerSave.NguyenLieu5 <= 0)
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(0).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(0).gameObject.SetActive(true);
 				}
 				else
 				{
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(0).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(0).gameObject.SetActive(false);
 				}
 				if (ManagerSave.NguyenLieu2 <= 0 || ManagerSave.NguyenLieu6 <= 0)
 				{
 					if (ManagerSave.NguyenLieu2 <= 0)
 					{
-						base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(2).gameObject.SetActive(true);
+						gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(2).gameObject.SetActive(true);
 					}
 					if (ManagerSave.NguyenLieu6 <= 0)
 					{
-						base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(1).gameObject.SetActive(true);
+						gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(1).gameObject.SetActive(true);
 					}
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(true);
 				}
 				else
 				{
 					if (ManagerSave.NguyenLieu2 > 0)
 					{
-						base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(2).gameObject.SetActive(false);
+						gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(2).gameObject.SetActive(false);
 					}
 					if (ManagerSave.NguyenLieu6 > 0)
 					{
-						base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(1).gameObject.SetActive(false);
+						gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).GetChild(1).gameObject.SetActive(false);
 					}
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(true);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(false);
-					base.gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).gameObject.SetActive(true);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(1).gameObject.SetActive(false);
+					gameObject.transform.parent.GetComponent<ControllerBanbep>().nguyenlieuconthieu.transform.GetChild(0).GetChild(1).gameObject.SetActive(true);
 				}
 			}
 		}
 		// The plate step runs after the dish branch on purpose. It does nothing when no food sits
 		// on the station, or when ManagerSave.TuDoAn has reached 50, so a full fridge keeps the
 		// food in place.
-		if (!(coll.gameObject.tag == "dia") || !(obj != null) || ManagerSave.TuDoAn >= 50)
+		if (coll.gameObject.tag != "dia" || obj == null || ManagerSave.TuDoAn >= 50)
 		{
 			return;
 		}
@@ -494,19 +494,19 @@ public class Nuongthitdemo : MonoBehaviour
 		// that has not switched to its finished sprite falls through to the final return and stays
 		// put. Adding a dish means adding a sprite and tag pair here, or plating it will never
 		// work.
-		if (!(obj.GetComponent<SpriteRenderer>().sprite == ManagerObjectAll.manager.sprNguyenLieu[1]) || !(base.gameObject.transform.parent.tag == "bep1"))
+		if (obj.GetComponent<SpriteRenderer>().sprite != ManagerObjectAll.manager.sprNguyenLieu[1] || gameObject.transform.parent.tag != "bep1")
 		{
-			if (!(obj.GetComponent<SpriteRenderer>().sprite == ManagerObjectAll.manager.sprNguyenLieu[3]) || !(base.gameObject.transform.parent.tag == "bep2"))
+			if (obj.GetComponent<SpriteRenderer>().sprite != ManagerObjectAll.manager.sprNguyenLieu[3] || gameObject.transform.parent.tag != "bep2")
 			{
-				if (!(obj.GetComponent<SpriteRenderer>().sprite == ManagerObjectAll.manager.sprNguyenLieu[5]) || !(base.gameObject.transform.parent.tag == "bep3"))
+				if (obj.GetComponent<SpriteRenderer>().sprite != ManagerObjectAll.manager.sprNguyenLieu[5] || gameObject.transform.parent.tag != "bep3")
 				{
-					if (!(obj.GetComponent<SpriteRenderer>().sprite == ManagerObjectAll.manager.sprNguyenLieuMax5[0]) || !(base.gameObject.transform.parent.tag == "bep4"))
+					if (obj.GetComponent<SpriteRenderer>().sprite != ManagerObjectAll.manager.sprNguyenLieuMax5[0] || gameObject.transform.parent.tag != "bep4")
 					{
-						if (!(obj.GetComponent<SpriteRenderer>().sprite == ManagerObjectAll.manager.sprNguyenLieuMax5[1]) || !(base.gameObject.transform.parent.tag == "bep4"))
+						if (obj.GetComponent<SpriteRenderer>().sprite != ManagerObjectAll.manager.sprNguyenLieuMax5[1] || gameObject.transform.parent.tag != "bep4")
 						{
-							if (!(obj.GetComponent<SpriteRenderer>().sprite == ManagerObjectAll.manager.sprNguyenLieuMax5[2]) || !(base.gameObject.transform.parent.tag == "bep5"))
+							if (obj.GetComponent<SpriteRenderer>().sprite != ManagerObjectAll.manager.sprNguyenLieuMax5[2] || gameObject.transform.parent.tag != "bep5")
 							{
-								if (!(obj.GetComponent<SpriteRenderer>().sprite == ManagerObjectAll.manager.sprNguyenLieuMax5[3]) || !(base.gameObject.transform.parent.tag == "bep5"))
+								if (obj.GetComponent<SpriteRenderer>().sprite != ManagerObjectAll.manager.sprNguyenLieuMax5[3] || gameObject.transform.parent.tag != "bep5")
 								{
 									return;
 								}
@@ -545,15 +545,15 @@ public class Nuongthitdemo : MonoBehaviour
 	/// Runs 2 s after placement, when the move and scale tweens end. It restores full alpha, hides
 	/// the label, and clears CheckMoveHome on the ClickBanBep sibling that the drop set to true.
 	/// </summary>
-	private System.Collections.IEnumerator wait()
+	private IEnumerator wait()
 	{
 		yield return new WaitForSeconds(2f);
 		iTween.ColorTo(obj, iTween.Hash("a", 1, "time", 0f, "easetype", "linear"));
 		obj.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.SetActive(false);
-		base.gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = false;
+		gameObject.transform.parent.GetChild(0).GetComponent<ClickBanBep>().CheckMoveHome = false;
 	}
 
-	private System.Collections.IEnumerator hidetext()
+	private IEnumerator hidetext()
 	{
 		yield return new WaitForSeconds(0.5f);
 		obj.transform.GetChild(0).gameObject.SetActive(false);
@@ -563,7 +563,7 @@ public class Nuongthitdemo : MonoBehaviour
 	/// The 2 s wait lines up with the move to the fridge. The extra 2.5 s keeps the fridge panel
 	/// open and the collider off until the punch and sound have played.
 	/// </summary>
-	private System.Collections.IEnumerator waitdestroy()
+	private IEnumerator waitdestroy()
 	{
 		yield return new WaitForSeconds(2f);
 		iTween.PunchScale(ManagerObjectAll.manager.Tulanh, iTween.Hash("amount", new Vector3(0.3f, 0.3f, 0f), "time", 1f, "easetype", "linear"));
@@ -578,14 +578,14 @@ public class Nuongthitdemo : MonoBehaviour
 		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[1]) ManagerSave.MonAn7 = ManagerSave.MonAn7 + 1;
 		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[2]) ManagerSave.MonAn6 = ManagerSave.MonAn6 + 1;
 		if (doan == ManagerObjectAll.manager.sprNguyenLieuMax5[3]) ManagerSave.MonAn4 = ManagerSave.MonAn4 + 1;
-		UnityEngine.Object.Destroy(obj);
+		Destroy(obj);
 		ManagerSound.manager.Sound_5();
 		yield return new WaitForSeconds(2.5f);
 		box.enabled = true;
 		ManagerObjectAll.manager.PanelTulanh.SetActive(false);
 	}
 
-	private System.Collections.IEnumerator showshopnguyenlieu()
+	private IEnumerator showshopnguyenlieu()
 	{
 		yield return new WaitForSeconds(5f);
 		ControllButton.crl.PanelNguyenLieu.SetActive(true);
