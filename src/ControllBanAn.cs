@@ -151,8 +151,8 @@ public class ControllBanAn : MonoBehaviour {
 				HuongDanGame.SaveHD=1;
 			}
 			checkshowbutton=true;
-			Tcoin=(GameObject)Instantiate(InsCoin[0],Coin.transform.position,Quaternion.identity);
-			Texp=(GameObject)Instantiate(InsCoin[1],Coin.transform.position,Quaternion.identity);
+			Tcoin=Instantiate(InsCoin[0],Coin.transform.position,Quaternion.identity);
+			Texp=Instantiate(InsCoin[1],Coin.transform.position,Quaternion.identity);
 			Rigidbody2D rigidcoin=Tcoin.GetComponent<Rigidbody2D>();
 			Rigidbody2D rigidexp=Texp.GetComponent<Rigidbody2D>();
 			// Opposite horizontal pushes split the two tokens left and right before the tween
@@ -373,7 +373,7 @@ public class ControllBanAn : MonoBehaviour {
 		if(checkgoimon==true){
 			// dem keeps the waiter from being created again on later frames of the same order.
 			if(dem==0){
-				objphucvu=(GameObject)Instantiate(ManagerObjectAll.manager.PhucVu[rdgoimon],ManagerObjectAll.manager.PosPhucVu.position,Quaternion.identity);
+				objphucvu=Instantiate(ManagerObjectAll.manager.PhucVu[rdgoimon],ManagerObjectAll.manager.PosPhucVu.position,Quaternion.identity);
 				// Instantiate appends "(Clone)" to the prefab name. Renaming either waiter prefab
 				// drops it out of these checks and it keeps its default animation.
 				if(objphucvu.name=="Boi Ban Nu(Clone)"){
@@ -473,12 +473,12 @@ public class ControllBanAn : MonoBehaviour {
 							// when SpawmDoan copies it.
 							Invoke("SpawmDoan",0.2f);
 							if(rd==0){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[0],PosDoAn[0].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[0],PosDoAn[0].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[0]);
 								checkmovephucvu=true;
 							}
 							if(rd==3){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[0],PosDoAn[3].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[0],PosDoAn[3].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[3]);
 								checkmovephucvu=true;
 							}
@@ -487,12 +487,12 @@ public class ControllBanAn : MonoBehaviour {
 						else if(objphucvu.transform.position==PosPhucVu1.position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==1){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[0],PosDoAn[1].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[0],PosDoAn[1].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[1]);
 								checkmovephucvu=true;
 							}
 							if(rd==2){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[0],PosDoAn[2].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[0],PosDoAn[2].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[2]);
 								checkmovephucvu=true;
 							}
@@ -509,12 +509,12 @@ public class ControllBanAn : MonoBehaviour {
 						if(objphucvu.transform.position==PosRight[1].position||objphucvu.transform.position==PosRight[0].position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==0){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[1],PosDoAn[0].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[1],PosDoAn[0].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[0]);
 								checkmovephucvu=true;
 							}
 							if(rd==3){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[1],PosDoAn[3].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[1],PosDoAn[3].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[3]);
 								checkmovephucvu=true;
 							}
@@ -523,12 +523,12 @@ public class ControllBanAn : MonoBehaviour {
 						else if(objphucvu.transform.position==PosPhucVu1.position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==1){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[1],PosDoAn[1].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[1],PosDoAn[1].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[1]);
 								checkmovephucvu=true;
 							}
 							if(rd==2){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[1],PosDoAn[2].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[1],PosDoAn[2].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[2]);
 								checkmovephucvu=true;
 							}
@@ -545,12 +545,12 @@ public class ControllBanAn : MonoBehaviour {
 						if(objphucvu.transform.position==PosRight[1].position||objphucvu.transform.position==PosRight[0].position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==0){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[2],PosDoAn[0].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[2],PosDoAn[0].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[0]);
 								checkmovephucvu=true;
 							}
 							if(rd==3){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[2],PosDoAn[3].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[2],PosDoAn[3].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[3]
 								                            );
 								checkmovephucvu=true;
@@ -560,13 +560,13 @@ public class ControllBanAn : MonoBehaviour {
 						else if(objphucvu.transform.position==PosPhucVu1.position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==1){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[2],PosDoAn[1].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[2],PosDoAn[1].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[1]
 								                            );
 								checkmovephucvu=true;
 							}
 							if(rd==2){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[2],PosDoAn[2].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[2],PosDoAn[2].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[2]
 								                            );
 								checkmovephucvu=true;
@@ -584,13 +584,13 @@ public class ControllBanAn : MonoBehaviour {
 						if(objphucvu.transform.position==PosRight[1].position||objphucvu.transform.position==PosRight[0].position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==0){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[3],PosDoAn[0].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[3],PosDoAn[0].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[0]
 								                            );
 								checkmovephucvu=true;
 							}
 							if(rd==3){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[3],PosDoAn[3].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[3],PosDoAn[3].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[3]
 								                            );
 								checkmovephucvu=true;
@@ -600,13 +600,13 @@ public class ControllBanAn : MonoBehaviour {
 						else if(objphucvu.transform.position==PosPhucVu1.position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==1){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[3],PosDoAn[1].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[3],PosDoAn[1].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[1]
 								                            );
 								checkmovephucvu=true;
 							}
 							if(rd==2){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[3],PosDoAn[2].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[3],PosDoAn[2].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[2]
 								                            );
 								checkmovephucvu=true;
@@ -625,13 +625,13 @@ public class ControllBanAn : MonoBehaviour {
 						if(objphucvu.transform.position==PosRight[1].position||objphucvu.transform.position==PosRight[0].position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==0){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[4],PosDoAn[0].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[4],PosDoAn[0].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[0]
 								                            );
 								checkmovephucvu=true;
 							}
 							if(rd==3){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[4],PosDoAn[3].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[4],PosDoAn[3].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[3]
 								                            );
 								checkmovephucvu=true;
@@ -641,13 +641,13 @@ public class ControllBanAn : MonoBehaviour {
 						else if(objphucvu.transform.position==PosPhucVu1.position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==1){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[4],PosDoAn[1].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[4],PosDoAn[1].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[1]
 								                            );
 								checkmovephucvu=true;
 							}
 							if(rd==2){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[4],PosDoAn[2].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[4],PosDoAn[2].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[2]
 								                            );
 								checkmovephucvu=true;
@@ -666,13 +666,13 @@ public class ControllBanAn : MonoBehaviour {
 						if(objphucvu.transform.position==PosRight[1].position||objphucvu.transform.position==PosRight[0].position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==0){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[5],PosDoAn[0].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[5],PosDoAn[0].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[0]
 								                            );
 								checkmovephucvu=true;
 							}
 							if(rd==3){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[5],PosDoAn[3].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[5],PosDoAn[3].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[3]
 								                            );
 								checkmovephucvu=true;
@@ -682,13 +682,13 @@ public class ControllBanAn : MonoBehaviour {
 						else if(objphucvu.transform.position==PosPhucVu1.position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==1){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[5],PosDoAn[1].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[5],PosDoAn[1].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[1]
 								                            );
 								checkmovephucvu=true;
 							}
 							if(rd==2){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[5],PosDoAn[2].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[5],PosDoAn[2].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[2]
 								                            );
 								checkmovephucvu=true;
@@ -707,13 +707,13 @@ public class ControllBanAn : MonoBehaviour {
 						if(objphucvu.transform.position==PosRight[1].position||objphucvu.transform.position==PosRight[0].position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==0){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[6],PosDoAn[0].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[6],PosDoAn[0].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[0]
 								                            );
 								checkmovephucvu=true;
 							}
 							if(rd==3){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[6],PosDoAn[3].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[6],PosDoAn[3].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[3]
 								                            );
 								checkmovephucvu=true;
@@ -723,13 +723,13 @@ public class ControllBanAn : MonoBehaviour {
 						else if(objphucvu.transform.position==PosPhucVu1.position){
 							Invoke("SpawmDoan",0.2f);
 							if(rd==1){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[6],PosDoAn[1].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[6],PosDoAn[1].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[1]
 								                            );
 								checkmovephucvu=true;
 							}
 							if(rd==2){
-								InsDoan=(GameObject)Instantiate(ManagerObjectAll.manager.ThucPham[6],PosDoAn[2].position,Quaternion.identity);
+								InsDoan=Instantiate(ManagerObjectAll.manager.ThucPham[6],PosDoAn[2].position,Quaternion.identity);
 								InsDoan.transform.SetParent(PosDoAn[2]
 								                            );
 								checkmovephucvu=true;
@@ -2045,24 +2045,24 @@ public class ControllBanAn : MonoBehaviour {
 			// thanhnien/onggia on the right, so prefabs in each range must carry the matching
 			// tags.
 			int rhuman=Random.Range(0,4);
-			gm=(GameObject)Instantiate(ManagerObjectAll.manager.Khachhang[rhuman],ManagerObjectAll.manager.left1[rd].position,Quaternion.identity);
+			gm=Instantiate(ManagerObjectAll.manager.Khachhang[rhuman],ManagerObjectAll.manager.left1[rd].position,Quaternion.identity);
 			gm.GetComponent<MeshRenderer>().sortingOrder=150;
 			// The companion appears at left[1], not at the spawn point left1[rd]. It may be any of
 			// Khachhang[0..6].
 			if(ManagerSave.Level>=10){
-				gmnow=(GameObject)Instantiate(ManagerObjectAll.manager.Khachhang[Random.Range(0,7)],ManagerObjectAll.manager.left[1].position,Quaternion.identity);
+				gmnow=Instantiate(ManagerObjectAll.manager.Khachhang[Random.Range(0,7)],ManagerObjectAll.manager.left[1].position,Quaternion.identity);
 				gmnow.GetComponent<MeshRenderer>().sortingOrder=150;
 			}
 		}
 		else{
 			// right1 is indexed with rd 2 or 3, so it needs at least four entries.
 			int rhuman=Random.Range(4,7);
-			gm=(GameObject)Instantiate(ManagerObjectAll.manager.Khachhang[rhuman],ManagerObjectAll.manager.right1[rd].position,Quaternion.identity);
+			gm=Instantiate(ManagerObjectAll.manager.Khachhang[rhuman],ManagerObjectAll.manager.right1[rd].position,Quaternion.identity);
 			gm.GetComponent<MeshRenderer>().sortingOrder=150;
 			// Turns right-side arrivals to face inward.
 			gm.transform.localRotation=Quaternion.Euler(0,-160,0);
 			if(ManagerSave.Level>=10){
-				gmnow=(GameObject)Instantiate(ManagerObjectAll.manager.Khachhang[Random.Range(0,7)],ManagerObjectAll.manager.right[1].position,Quaternion.identity);
+				gmnow=Instantiate(ManagerObjectAll.manager.Khachhang[Random.Range(0,7)],ManagerObjectAll.manager.right[1].position,Quaternion.identity);
 				gmnow.GetComponent<MeshRenderer>().sortingOrder=150;
 				gmnow.transform.localRotation=Quaternion.Euler(0,-160,0);
 			}
@@ -2128,7 +2128,7 @@ public class ControllBanAn : MonoBehaviour {
 			if(ManagerSave.Level>=10){
 				switch (PosTargetGmNow) {
 				case 0:
-					InsDoan1=(GameObject)Instantiate(InsDoan,PosDoAn[0].position,Quaternion.identity);
+					InsDoan1=Instantiate(InsDoan,PosDoAn[0].position,Quaternion.identity);
 					InsDoan1.transform.SetParent(PosDoAn[0].transform);
 					// The copy is parented under the spot and then given InsDoan's local scale and
 					// sprite. This way it matches the plate as it now looks, not the prefab's
@@ -2137,19 +2137,19 @@ public class ControllBanAn : MonoBehaviour {
 					InsDoan1.GetComponent<SpriteRenderer>().sprite=InsDoan.GetComponent<SpriteRenderer>().sprite;
 					break;
 				case 1:
-					InsDoan1=(GameObject)Instantiate(InsDoan,PosDoAn[1].position,Quaternion.identity);
+					InsDoan1=Instantiate(InsDoan,PosDoAn[1].position,Quaternion.identity);
 					InsDoan1.transform.SetParent(PosDoAn[1].transform);
 					InsDoan1.transform.localScale=new Vector3(InsDoan.transform.localScale.x,InsDoan.transform.localScale.y,InsDoan.transform.localScale.z);
 					InsDoan1.GetComponent<SpriteRenderer>().sprite=InsDoan.GetComponent<SpriteRenderer>().sprite;
 					break;
 				case 2:
-					InsDoan1=(GameObject)Instantiate(InsDoan,PosDoAn[2].position,Quaternion.identity);
+					InsDoan1=Instantiate(InsDoan,PosDoAn[2].position,Quaternion.identity);
 					InsDoan1.transform.SetParent(PosDoAn[2].transform);
 					InsDoan1.transform.localScale=new Vector3(InsDoan.transform.localScale.x,InsDoan.transform.localScale.y,InsDoan.transform.localScale.z);
 					InsDoan1.GetComponent<SpriteRenderer>().sprite=InsDoan.GetComponent<SpriteRenderer>().sprite;
 					break;
 				case 3:
-					InsDoan1=(GameObject)Instantiate(InsDoan,PosDoAn[3].position,Quaternion.identity);
+					InsDoan1=Instantiate(InsDoan,PosDoAn[3].position,Quaternion.identity);
 					InsDoan1.transform.SetParent(PosDoAn[3].transform);
 					InsDoan1.transform.localScale=new Vector3(InsDoan.transform.localScale.x,InsDoan.transform.localScale.y,InsDoan.transform.localScale.z);
 					InsDoan1.GetComponent<SpriteRenderer>().sprite=InsDoan.GetComponent<SpriteRenderer>().sprite;

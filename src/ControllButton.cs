@@ -330,7 +330,7 @@ public class ControllButton : MonoBehaviour
             {
                 DeleteKeyAll();
                     //Điểm bán
-                    gcoin = Instantiate(Coin, lstsell[lstsell.Count - 1].transform.position, Quaternion.identity) as GameObject;
+                    gcoin = Instantiate(Coin, lstsell[lstsell.Count - 1].transform.position, Quaternion.identity);
                     //Xóa bàn ăn và tất cả những thứ đã đặt trên nó
                     if (lstsell[lstsell.Count - 1].tag == "Obstacles")
                     {
@@ -669,7 +669,7 @@ public class ControllButton : MonoBehaviour
                     int randompostabel = Random.Range(0, lsttran.Length);
                     // objtabel must stay the newest purchase. InsPice, run by wait() one second
                     // later, spawns the reward icons at its position.
-                    objtabel = Instantiate(ManagerObjectAll.manager.Banbep[0], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
+                    objtabel = Instantiate(ManagerObjectAll.manager.Banbep[0], lsttran[randompostabel].position, Quaternion.identity);
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
                     Shop.SetActive(false);
                     MovingCamera.movecm.checkDragCamera = false;
@@ -695,7 +695,7 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.Coin = ManagerSave.Coin - 150;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
                     int randompostabel = Random.Range(0, lsttran.Length);
-                    objtabel = Instantiate(ManagerObjectAll.manager.Banbep[1], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
+                    objtabel = Instantiate(ManagerObjectAll.manager.Banbep[1], lsttran[randompostabel].position, Quaternion.identity);
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
                     Shop.SetActive(false);
                     MovingCamera.movecm.checkDragCamera = false;
@@ -721,7 +721,7 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.Coin = ManagerSave.Coin - 200;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
                     int randompostabel = Random.Range(0, lsttran.Length);
-                    objtabel = Instantiate(ManagerObjectAll.manager.Banbep[2], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
+                    objtabel = Instantiate(ManagerObjectAll.manager.Banbep[2], lsttran[randompostabel].position, Quaternion.identity);
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
                     Shop.SetActive(false);
                     MovingCamera.movecm.checkDragCamera = false;
@@ -747,7 +747,7 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.Coin = ManagerSave.Coin - 250;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
                     int randompostabel = Random.Range(0, lsttran.Length);
-                    objtabel = Instantiate(ManagerObjectAll.manager.Banbep[3], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
+                    objtabel = Instantiate(ManagerObjectAll.manager.Banbep[3], lsttran[randompostabel].position, Quaternion.identity);
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
                     Shop.SetActive(false);
                     MovingCamera.movecm.checkDragCamera = false;
@@ -773,7 +773,7 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.Coin = ManagerSave.Coin - 300;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
                     int randompostabel = Random.Range(0, lsttran.Length);
-                    objtabel = Instantiate(ManagerObjectAll.manager.Banbep[4], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
+                    objtabel = Instantiate(ManagerObjectAll.manager.Banbep[4], lsttran[randompostabel].position, Quaternion.identity);
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
                     Shop.SetActive(false);
                     MovingCamera.movecm.checkDragCamera = false;
@@ -799,7 +799,7 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.Coin = ManagerSave.Coin - 100;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
                     int randompostabel = Random.Range(0, lsttran.Length);
-                    objtabel = Instantiate(ManagerObjectAll.manager.Banan[0], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
+                    objtabel = Instantiate(ManagerObjectAll.manager.Banan[0], lsttran[randompostabel].position, Quaternion.identity);
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
                     Shop.SetActive(false);
                     MovingCamera.movecm.checkDragCamera = false;
@@ -826,7 +826,7 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.Coin = ManagerSave.Coin - 150;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
                     int randompostabel = Random.Range(0, lsttran.Length);
-                    objtabel = Instantiate(ManagerObjectAll.manager.Banan[1], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
+                    objtabel = Instantiate(ManagerObjectAll.manager.Banan[1], lsttran[randompostabel].position, Quaternion.identity);
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
                     Shop.SetActive(false);
                     MovingCamera.movecm.checkDragCamera = false;
@@ -852,7 +852,7 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.Coin = ManagerSave.Coin - 200;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
                     int randompostabel = Random.Range(0, lsttran.Length);
-                    objtabel = Instantiate(ManagerObjectAll.manager.Banan[2], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
+                    objtabel = Instantiate(ManagerObjectAll.manager.Banan[2], lsttran[randompostabel].position, Quaternion.identity);
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
                     Shop.SetActive(false);
                     MovingCamera.movecm.checkDragCamera = false;
@@ -878,7 +878,7 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.Coin = ManagerSave.Coin - 250;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
                     int randompostabel = Random.Range(0, lsttran.Length);
-                    objtabel = Instantiate(ManagerObjectAll.manager.Banan[3], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
+                    objtabel = Instantiate(ManagerObjectAll.manager.Banan[3], lsttran[randompostabel].position, Quaternion.identity);
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
                     Shop.SetActive(false);
                     MovingCamera.movecm.checkDragCamera = false;
@@ -904,7 +904,7 @@ public class ControllButton : MonoBehaviour
                     ManagerSave.Coin = ManagerSave.Coin - 300;
                     ManagerSave.Gem = ManagerSave.Gem + 1;
                     int randompostabel = Random.Range(0, lsttran.Length);
-                    objtabel = Instantiate(ManagerObjectAll.manager.Banan[4], lsttran[randompostabel].position, Quaternion.identity) as GameObject;
+                    objtabel = Instantiate(ManagerObjectAll.manager.Banan[4], lsttran[randompostabel].position, Quaternion.identity);
                     Camera.main.GetComponent<Camera>().orthographicSize = 2;
                     Shop.SetActive(false);
                     MovingCamera.movecm.checkDragCamera = false;
@@ -1027,9 +1027,9 @@ public class ControllButton : MonoBehaviour
     {
         ManagerSound.manager.Sound_1();
         ManagerSound.manager.Sound_6();
-        g1 = Instantiate(Coin, objtabel.transform.position, Quaternion.identity) as GameObject;
-        g2 = Instantiate(Exp, objtabel.transform.position, Quaternion.identity) as GameObject;
-        g3 = Instantiate(Gem, objtabel.transform.position, Quaternion.identity) as GameObject;
+        g1 = Instantiate(Coin, objtabel.transform.position, Quaternion.identity);
+        g2 = Instantiate(Exp, objtabel.transform.position, Quaternion.identity);
+        g3 = Instantiate(Gem, objtabel.transform.position, Quaternion.identity);
         g2.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = "+2";
         g3.transform.GetChild(0).GetChild(0).GetComponent<Text>().text = "+1";
     }

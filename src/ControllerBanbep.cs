@@ -330,27 +330,27 @@ public class ControllerBanbep : MonoBehaviour
         // used below.
         if (this.gameObject.tag == "bep1")
         {
-            humanchef = (GameObject)Instantiate(ManagerObjectAll.manager.InsDauBep[0], vitrihuman.position, Quaternion.identity);
+            humanchef = Instantiate(ManagerObjectAll.manager.InsDauBep[0], vitrihuman.position, Quaternion.identity);
             ManagerObjectAll.manager.Chef1 = 1;
         }
         if (this.gameObject.tag == "bep2")
         {
-            humanchef = (GameObject)Instantiate(ManagerObjectAll.manager.InsDauBep[1], vitrihuman.position, Quaternion.identity);
+            humanchef = Instantiate(ManagerObjectAll.manager.InsDauBep[1], vitrihuman.position, Quaternion.identity);
             ManagerObjectAll.manager.Chef2 = 1;
         }
         if (this.gameObject.tag == "bep3")
         {
-            humanchef = (GameObject)Instantiate(ManagerObjectAll.manager.InsDauBep[2], vitrihuman.position, Quaternion.identity);
+            humanchef = Instantiate(ManagerObjectAll.manager.InsDauBep[2], vitrihuman.position, Quaternion.identity);
             ManagerObjectAll.manager.Chef3 = 1;
         }
         if (this.gameObject.tag == "bep4")
         {
-            humanchef = (GameObject)Instantiate(ManagerObjectAll.manager.InsDauBep[3], vitrihuman.position, Quaternion.identity);
+            humanchef = Instantiate(ManagerObjectAll.manager.InsDauBep[3], vitrihuman.position, Quaternion.identity);
             ManagerObjectAll.manager.Chef4 = 1;
         }
         if (this.gameObject.tag == "bep5")
         {
-            humanchef = (GameObject)Instantiate(ManagerObjectAll.manager.InsDauBep[4], vitrihuman.position, Quaternion.identity);
+            humanchef = Instantiate(ManagerObjectAll.manager.InsDauBep[4], vitrihuman.position, Quaternion.identity);
             ManagerObjectAll.manager.Chef5 = 1;
         }
         // The chef is parented to the counter, so he moves and is destroyed together with it.

@@ -23,17 +23,17 @@ public class DragMenu : MonoBehaviour,IBeginDragHandler,IEventSystemHandler,IDra
 			// The prefab is picked by comparing the button's current sprite with entries of
 			// sprNguyenLieu; if no entry matches, ins keeps its previous value.
 			if (ManagerObjectAll.manager.btnMenuItem0.GetComponent<UnityEngine.UI.Image> ().sprite == ManagerObjectAll.manager.sprNguyenLieu[1]) {
-				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieu [1], offset, Quaternion.identity) as GameObject;
+				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieu [1], offset, Quaternion.identity);
 				ins.transform.localScale = new Vector3 (0.4f, 0.4f, 0);
 			}
 			if (ManagerObjectAll.manager.btnMenuItem0.GetComponent<UnityEngine.UI.Image> ().sprite == ManagerObjectAll.manager.sprNguyenLieu[3]) {
-				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieu [3], offset, Quaternion.identity) as GameObject;
+				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieu [3], offset, Quaternion.identity);
 				ins.transform.localScale = new Vector3 (0.3f, 0.3f, 0);
 
 
 			}
 			if (ManagerObjectAll.manager.btnMenuItem0.GetComponent<UnityEngine.UI.Image> ().sprite == ManagerObjectAll.manager.sprNguyenLieu[5]) {
-				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieu [5], offset, Quaternion.identity) as GameObject;
+				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieu [5], offset, Quaternion.identity);
 				ins.transform.localScale = new Vector3 (0.3f, 0.3f, 0);
 
 			}
@@ -43,12 +43,12 @@ public class DragMenu : MonoBehaviour,IBeginDragHandler,IEventSystemHandler,IDra
 			// Sprite index and prefab index differ here: sprite 0 spawns prefab 1 and sprite 2
 			// spawns prefab 5.
 			if (ManagerObjectAll.manager.btnMenuItemMax50.GetComponent<UnityEngine.UI.Image> ().sprite == ManagerObjectAll.manager.sprNguyenLieuMax5[0]) {
-			ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieuMax5 [1], offset, Quaternion.identity) as GameObject;
+			ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieuMax5 [1], offset, Quaternion.identity);
 				ins.transform.localScale = new Vector3 (0.35f, 0.35f, 0);
 					
 		}
 			if (ManagerObjectAll.manager.btnMenuItemMax50.GetComponent<UnityEngine.UI.Image> ().sprite == ManagerObjectAll.manager.sprNguyenLieuMax5[2]) {
-				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieuMax5 [5], offset, Quaternion.identity) as GameObject;
+				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieuMax5 [5], offset, Quaternion.identity);
 				ins.transform.localScale = new Vector3 (0.35f, 0.35f, 0);
 
 			}
@@ -57,19 +57,19 @@ public class DragMenu : MonoBehaviour,IBeginDragHandler,IEventSystemHandler,IDra
 
 			// Sprite 1 spawns prefab 3 and sprite 3 spawns prefab 7.
 			if (ManagerObjectAll.manager.btnMenuItemMax51.GetComponent<UnityEngine.UI.Image> ().sprite == ManagerObjectAll.manager.sprNguyenLieuMax5[1]) {
-				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieuMax5 [3], offset, Quaternion.identity) as GameObject;
+				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieuMax5 [3], offset, Quaternion.identity);
 				ins.transform.localScale = new Vector3 (0.35f, 0.35f, 0);
 
 			}
 			if (ManagerObjectAll.manager.btnMenuItemMax51.GetComponent<UnityEngine.UI.Image> ().sprite == ManagerObjectAll.manager.sprNguyenLieuMax5[3]) {
-				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieuMax5 [7], offset, Quaternion.identity) as GameObject;
+				ins = Instantiate (ManagerObjectAll.manager.InsNguyenLieuMax5 [7], offset, Quaternion.identity);
 				ins.transform.localScale = new Vector3 (0.35f, 0.35f, 0);
 
 			}
 		}
 		else if (gameObject.name == "Button_dia") {
 
-			ins = Instantiate (ManagerObjectAll.manager.dia, offset, Quaternion.identity) as GameObject;
+			ins = Instantiate (ManagerObjectAll.manager.dia, offset, Quaternion.identity);
 			ins.transform.localScale = new Vector3 (0.35f, 0.35f, 0);
 
 

@@ -75,9 +75,9 @@ public class ManagerPosMap : MonoBehaviour {
 			// Segments 4 and 5 use the _CS prefab; all others use the plain one.
 			if(i == 4 || i == 5 || i == 9)
 			{
-				game = (GameObject)Instantiate(insTuongTrangY_CS, vec3, Quaternion.identity );
+				game = Instantiate(insTuongTrangY_CS, vec3, Quaternion.identity );
 			}else{
-				game = (GameObject)Instantiate(insTuongTrangY, vec3, Quaternion.identity );
+				game = Instantiate(insTuongTrangY, vec3, Quaternion.identity );
 			}
 			if(i < 8){
 				// The order counts down from 15 to 8 as the run climbs, so lower (nearer) segments
@@ -95,7 +95,7 @@ public class ManagerPosMap : MonoBehaviour {
 				txt4 += 0.054f;
 				vec3 = new Vector3(txt3,txt4,0);
 				
-				game = (GameObject)Instantiate(insTuongTrangX, vec3, Quaternion.identity );
+				game = Instantiate(insTuongTrangX, vec3, Quaternion.identity );
 				if( i == 7){
 					game.GetComponent<SpriteRenderer>().sortingOrder = 7;
 				}else{
@@ -110,9 +110,9 @@ public class ManagerPosMap : MonoBehaviour {
 					vec3 = new Vector3(txt3,txt4,0);
 					if(j == 0 || j == 6 || j == 4 || j == 2)
 					{
-						game = (GameObject)Instantiate(insTuongTrangX_CS, vec3, Quaternion.identity );
+						game = Instantiate(insTuongTrangX_CS, vec3, Quaternion.identity );
 					}else{
-						game = (GameObject)Instantiate(insTuongTrangX, vec3, Quaternion.identity );
+						game = Instantiate(insTuongTrangX, vec3, Quaternion.identity );
 					}
 					if(i < 8){
 						game.GetComponent<SpriteRenderer>().sortingOrder = 8+ j;
@@ -130,9 +130,9 @@ public class ManagerPosMap : MonoBehaviour {
 			vec3 = new Vector3(txd7,txd8,0);
 			if(j > 8)
 			{
-				game = (GameObject)Instantiate(insTuongDoX, vec3, Quaternion.identity );
+				game = Instantiate(insTuongDoX, vec3, Quaternion.identity );
 			}else{
-				game = (GameObject)Instantiate(insTuongDoX, vec3, Quaternion.identity );
+				game = Instantiate(insTuongDoX, vec3, Quaternion.identity );
 			}
 			if(j < 8){
 				game.GetComponent<SpriteRenderer>().sortingOrder = 3 + j;
@@ -147,10 +147,10 @@ public class ManagerPosMap : MonoBehaviour {
 				tyd6 += 0.052f;
 				vec3 = new Vector3(tyd5,tyd6,0);
 				if(j == 7){
-				game = (GameObject)Instantiate(insTuongDoY, vec3, Quaternion.identity );
+				game = Instantiate(insTuongDoY, vec3, Quaternion.identity );
 					game.GetComponent<SpriteRenderer>().sortingOrder = 24;
 				} else {
-					game = (GameObject)Instantiate(insTuongDoY, vec3, Quaternion.identity );
+					game = Instantiate(insTuongDoY, vec3, Quaternion.identity );
 					game.GetComponent<SpriteRenderer>().sortingOrder = 30;
 				}
 
@@ -164,17 +164,17 @@ public class ManagerPosMap : MonoBehaviour {
 					if(j == 7){
 						if(p == 9 || p == 3 || p == 5 || p == 7 || p == 0)
 						{
-							game = (GameObject)Instantiate(insTuongDoY_CS, vec3, Quaternion.identity );
+							game = Instantiate(insTuongDoY_CS, vec3, Quaternion.identity );
 						}else{
-							game = (GameObject)Instantiate(insTuongDoY, vec3, Quaternion.identity );
+							game = Instantiate(insTuongDoY, vec3, Quaternion.identity );
 						}
 						game.GetComponent<SpriteRenderer>().sortingOrder = 23- p ;
 					} else {
 						if(p == 9 || p == 3)
 						{
-							game = (GameObject)Instantiate(insTuongDoY_CS, vec3, Quaternion.identity );
+							game = Instantiate(insTuongDoY_CS, vec3, Quaternion.identity );
 						}else{
-							game = (GameObject)Instantiate(insTuongDoY, vec3, Quaternion.identity );
+							game = Instantiate(insTuongDoY, vec3, Quaternion.identity );
 						}
 						game.GetComponent<SpriteRenderer>().sortingOrder = 29 - p;
 					}
@@ -192,7 +192,7 @@ public class ManagerPosMap : MonoBehaviour {
 			a -= -0.855f;
 			b -= 0.645f;
 			vector3 = new Vector3(a,b,0);
-			obj = (GameObject)Instantiate(insnennha, vector3, Quaternion.identity );
+			obj = Instantiate(insnennha, vector3, Quaternion.identity );
 			c = obj.transform.position.x;
 			d = obj.transform.position.y;
 			for(int j = 0; j < 7; j++){
